@@ -1,0 +1,175 @@
+using System;
+using System.IO;
+using Analyzers.LanmeVo.Utils;
+using Microsoft.Win32;
+
+namespace LanmeVo.Analyzers
+{
+    public class Backuper
+    {
+        private static String currentBackupDir = "";
+        private static String backupsDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\LanmeVo\\";
+        private static int idx = 0;
+
+        public static void newBackup()
+        {
+            /*
+             * Create a unique directory in AppData\Roaming\LanmeVo directory,
+             * each time backup function is being launched
+             */
+            currentBackupDir = backupsDir + "Backups/" + System.DateTime.Now.ToString().Replace(" ", "_").Replace("/", "-").Replace("\\", "-").Replace(":", "-");
+            Directory.CreateDirectory(currentBackupDir);
+            idx = 0;
+        }
+
+        public static void backup(String strRegistrySection)
+        {
+            // Files are numbered 0.rdb, 1.rdb and so on in call order. newBackup() must run first
+            // so that the folder exists.
+            TextWriter tw = new StreamWriter(currentBackupDir + @"\" + idx + ".rdb");
+            idx++;
+            writeKey(strRegistrySection, tw);
+            tw.Close();
+        }
+
+        /// <summary>
+        /// Reads the format that writeKey writes: the key name, the value count, then name, kind
+        /// and data for each value, then the child count followed by each child in the same layout.
+        /// </summary>
+        private static void readKey(TextReader tr)
+        {
+            String name;
+            // The while loop runs on through the end of the file, so one file can hold several
+            // top-level keys in sequence.
+            while ((name = tr.ReadLine()) != null)
+            {
+                RegistryUtil.CreateKey(name);
+                int value_count = Int32.Parse(tr.ReadLine());
+                for (int i = 0; i < value_count; i++)
+                {
+                    RegistryKey key = RegistryUtil.GetWritableKey(name);
+                    String value = tr.ReadLine();
+                    String typ = tr.ReadLine();
+                    RegistryValueKind typekind = RegistryValueKind.Unknown;
+                    if (RegistryValueKind.Binary.ToString() == typ)
+                    {
+                        typekind = RegistryValueKind.Binary;
+                        // Binary data is stored as a byte count followed by one decimal byte per
+                        // line.
+                        int count = Int32.Parse(tr.ReadLine());
+                        Byte[] b = new Byte[count];
+                        for (int j = 0; j < count; j++)
+                        {
+                            b[j] = Byte.Parse(tr.ReadLine());
+                        }
+                        key.SetValue(value, b, typekind);
+                    }
+                    else if (RegistryValueKind.DWord.ToString() == typ)
+                    {
+                        typekind = RegistryValueKind.DWord;
+                        // DWORD is written as a signed int, but here it is parsed as unsigned. A
+                        // negative stored value such as -1 will fail to parse.
+                        uint udata = UInt32.Parse(tr.ReadLine());
+                        key.SetValue(value, udata, typekind);
+                    }
+                    else if (RegistryValueKind.QWord.ToString() == typ)
+                    {
+                        typekind = RegistryValueKind.QWord;
+                        ulong uldata = UInt64.Parse(tr.ReadLine());
+                        key.SetValue(value, uldata, typekind);
+                    }
+                    else
+                    {
+                        // Any other kind takes exactly one line of data. A value whose text
+                        // contains a newline will shift every later line out of step.
+                        String data = tr.ReadLine();
+                        if (RegistryValueKind.ExpandString.ToString() == typ) typekind = RegistryValueKind.ExpandString;
+                        if (RegistryValueKind.MultiString.ToString() == typ) typekind = RegistryValueKind.MultiString;
+                        if (RegistryValueKind.String.ToString() == typ) typekind = RegistryValueKind.String;
+                        if (RegistryValueKind.Unknown.ToString() == typ) typekind = RegistryValueKind.Unknown;
+                        key.SetValue(value, data, typekind);
+                    }
+                }
+                int child_count = Int32.Parse(tr.ReadLine());
+                for (int i = 0; i < child_count; i++)
+                {
+                    // Each child record nests inside its parent, so recursion matches the order in
+                    // which writeKey wrote them.
+                    readKey(tr);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Restores registry from the backup files in specified directory.
+        /// </summary>
+        /// <param name="dir">The directory.</param>
+        public static void restore(String dir)
+        {
+            // Every file in the folder is replayed, in the order returned by the file system.
+            String[] files = Directory.GetFiles(dir);
+            foreach (String s in files)
+            {
+                TextReader tr = new StreamReader(s);
+                readKey(tr);
+                tr.Close();
+            }
+        }
+
+        /// <summary>
+        /// Writes one key and then its whole subtree in depth-first order. Child names are read
+        /// from the opened key so that they are full paths.
+        /// </summary>
+        private static void writeKey(String key, TextWriter output)
+        {
+            RegistryKey currentKey = RegistryUtil.GetKey(key);
+            output.WriteLine(key);
+            String[] values = currentKey.GetValueNames();
+            output.WriteLine(values.Length);
+            foreach (String value in values)
+            {
+                output.WriteLine(value);
+                RegistryValueKind typekind = currentKey.GetValueKind(value);
+                output.WriteLine(typekind.ToString());
+                bool doneWrite = false;
+                switch (typekind)
+                {
+                    case RegistryValueKind.Binary:
+                        Byte[] b = (Byte[])currentKey.GetValue(value);
+                        output.WriteLine(b.Length);
+                        for (int i = 0; i < b.Length; i++)
+                        {
+                            output.WriteLine((int)(b[i]));
+                        }
+                        doneWrite = true;
+                        break;
+                    case RegistryValueKind.DWord:
+                        output.WriteLine(((int)currentKey.GetValue(value)).ToString());
+                        doneWrite = true;
+                        break;
+                    case RegistryValueKind.QWord:
+                        output.WriteLine(((long)currentKey.GetValue(value)).ToString());
+                        doneWrite = true;
+                        break;
+                }
+                if (!doneWrite)
+                {
+                    // For a MultiString, ToString() gives the array's type name, not its elements.
+                    output.WriteLine(currentKey.GetValue(value).ToString());
+                }
+            }
+            String[] keys = currentKey.GetSubKeyNames();
+            output.WriteLine(keys.Length);
+            foreach (String subkey in keys)
+            {
+                // The full name of each child is passed on, so writeKey can open it again by path.
+                writeKey(currentKey.OpenSubKey(subkey).Name, output);
+            }
+        }
+
+        public static void remove(String dir)
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using IWshRuntimeLibrary;
+
+namespace LanmeVo.Analyzers.Impl
+{
+    public class ShortcutsAnalyzer : AbstractAnalyzer
+    {
+
+        /// <summary>
+        /// Walks each folder under p in breadth-first order and flags .lnk files whose target is
+        /// neither a file nor a folder.
+        /// </summary>
+        public void process(String p)
+        {
+            Logger.Logger.Log(" > ShortcutsAnalyzer.process()");
+            int idx = 0;
+            try
+            {
+                Queue<String> queue = new Queue<String>();
+                queue.Enqueue(p);
+                while (queue.Count > 0)
+                {
+                    String curDir = queue.Dequeue();
+                    idx++;
+                    if (idx % pause == 0) Current = curDir;
+                    try
+                    {
+                        // A folder that cannot be read, such as one with access denied, throws
+                        // here. Only that folder's subtree is skipped.
+                        String[] subDirs = Directory.GetDirectories(curDir);
+                        String[] shortcuts = Directory.GetFiles(curDir, "*.lnk");
+                        foreach (String x in subDirs)
+                        {
+                            queue.Enqueue(x);
+                        }
+                        foreach (String file in shortcuts)
+                        {
+                            WshShell shell = new WshShell();
+                            string shortcutAddress = file;
+                            IWshShortcut shortcut = shell.CreateShortcut(shortcutAddress) as IWshShortcut;
+
+                            // A shortcut with an empty TargetPath fails both checks and is
+                            // flagged.
+                            if (!System.IO.File.Exists(shortcut.TargetPath) && !Directory.Exists(shortcut.TargetPath))
+                            {
+                                var keyAndIp = new AnalyserOutcome();
+                                keyAndIp.Active = true;
+                                keyAndIp.Description = "Link to nowhere:";
+                                // Key holds the shortcut's file path, so fix() deletes that file
+                                // rather than any registry entry.
+                                keyAndIp.Key = shortcut.FullName;
+                                keyAndIp.Value = null;
+                                addResult(keyAndIp);
+                            }
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        Logger.Logger.Log(e);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Logger.Logger.Log(e);
+            }
+            Logger.Logger.Log(" < ShortcutsAnalyzer.process()");
+        }
+
+        public override void routine()
+        {
+            // This scans every logical drive, including removable and network drives.
+            String[] arr = Environment.GetLogicalDrives();
+            foreach (String drive in arr)
+            {
+                process(drive);
+            } 
+        }
+
+        public override String Name
+        {
+            get
+            {
+                return "Program Shortcuts";
+            }
+        }
+
+        public override void fix()
+        {
+            Logger.Logger.Log(" > ShortcutsAnalyzer.fix()");
+            foreach (AnalyserOutcome o in results)
+            {
+                if (o.Active)
+                {
+                    try
+                    {
+                        System.IO.File.Delete(o.Key);
+                        o.IsFixed = true;
+                    }
+                    catch (Exception e)
+                    {
+                        Logger.Logger.Log(e);
+                    }
+                }
+            }
+            Logger.Logger.Log(" < ShortcutsAnalyzer.fix()");
+        }
+
+    }
+}

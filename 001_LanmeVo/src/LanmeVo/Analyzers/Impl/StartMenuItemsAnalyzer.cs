@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using Analyzers.LanmeVo.Utils;
+using Microsoft.Win32;
+
+namespace LanmeVo.Analyzers.Impl
+{
+
+    public class StartMenuItemsAnalyzer : AbstractAnalyzer
+    {
+        
+        public override void routine()
+        {
+            Logger.Logger.Log(" > StartMenuItemsAnalyzer.routine()");
+            int idx = 0;
+            RegistryKey key = RegistryUtil.GetKey(@"HKCU\SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\MenuOrder\Start Menu\Programs");
+            if (key != null)
+            {
+                foreach (String subkey in key.GetSubKeyNames())
+                {
+                    try
+                    {
+                        idx++;
+                        if (idx % pause == 0) Current = key.ToString()+subkey;
+                        // Each subkey name is checked as a folder under the user's Programs folder
+                        // and under the All Users Start Menu folder, which is reached three levels
+                        // up.
+                        String s = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+                        String commonProgs = s + @"\..\..\..\All Users\Start Menu\Programs";
+                        if (!Directory.Exists(s+@"\"+subkey) && !Directory.Exists(commonProgs + @"\" + subkey))
+                        {
+                            var keyAndIp = new AnalyserOutcome();
+                            keyAndIp.Active = true;
+                            keyAndIp.Description = "Path doesn't exist:";
+                            keyAndIp.Key = key.Name + @"\" + subkey;
+                            // Only the per-user path is reported, even though the common folder
+                            // was also checked.
+                            keyAndIp.Value = s + @"\" + subkey;
+                            addResult(keyAndIp);
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        Logger.Logger.Log(e);
+                    }
+                }
+            }
+            Logger.Logger.Log(" < StartMenuItemsAnalyzer.routine()");
+        }
+
+        public override String Name
+        {
+            get
+            {
+                return "Windows Startup Items";
+            }
+        }
+
+        public override void fix()
+        {
+            Logger.Logger.Log(" > StartMenuItemsAnalyzer.fix()");
+            foreach (AnalyserOutcome o in results)
+            {
+                if (o.Active)
+                {
+                    try
+                    {
+                        RegistryUtil.DeleteKey(o.Key);
+                        o.IsFixed = true;
+                    }
+                    catch (Exception e)
+                    {
+                        Logger.Logger.Log(e);
+                    }
+                }
+            }
+            Logger.Logger.Log(" < StartMenuItemsAnalyzer.fix()");
+        }
+
+    }
+
+}
