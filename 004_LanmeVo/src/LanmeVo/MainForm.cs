@@ -245,7 +245,8 @@ namespace LanmeVo {
 
 		public MainForm() {
 			InitializeComponent();
-			Region = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(0, 0,Width - 4 , Height - 4, 8, 8));
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+				Region = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(0, 0,Width - 4 , Height - 4, 8, 8));
 			scanner = new Scanner(this);
 			
 			((DataGridView)panelStartup0.Controls["gwStartUp"]).DataSource = dsStartUp.Tables[0].DefaultView;

@@ -67,16 +67,15 @@ namespace LanmeVo.Analyzers
                     else if (RegistryValueKind.DWord.ToString() == typ)
                     {
                         typekind = RegistryValueKind.DWord;
-                        // DWORD is written as a signed int, but here it is parsed as unsigned. A
-                        // negative stored value such as -1 will fail to parse.
-                        uint udata = UInt32.Parse(tr.ReadLine());
-                        key.SetValue(value, udata, typekind);
+                        // DWORD and QWORD are parsed signed, as writeKey writes them.
+                        int data = Int32.Parse(tr.ReadLine());
+                        key.SetValue(value, data, typekind);
                     }
                     else if (RegistryValueKind.QWord.ToString() == typ)
                     {
                         typekind = RegistryValueKind.QWord;
-                        ulong uldata = UInt64.Parse(tr.ReadLine());
-                        key.SetValue(value, uldata, typekind);
+                        long ldata = Int64.Parse(tr.ReadLine());
+                        key.SetValue(value, ldata, typekind);
                     }
                     else
                     {

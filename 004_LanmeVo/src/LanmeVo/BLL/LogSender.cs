@@ -102,7 +102,7 @@ namespace LanmeVo.BLL
            try
            {
                // checking if registered or not
-               RegistryKey key = Analyzers.LanmeVo.Utils.RegistryUtil.GetKey(@"HKLM\SOFTWARE\LanmeVo");
+               RegistryKey key = global::Analyzers.LanmeVo.Utils.RegistryUtil.GetKey(@"HKLM\SOFTWARE\LanmeVo");
                string SerialKey = (string)key.GetValue(@"SerialKey");
                if (Log.check(SerialKey))
                {
@@ -209,7 +209,7 @@ namespace LanmeVo.BLL
             string fname = System.DateTime.Today.Date.Year + "_" + System.DateTime.Today.Date.Month + "_" + System.DateTime.Today.Date.Day + "__" + System.DateTime.Now.TimeOfDay.Hours + "_" + System.DateTime.Now.TimeOfDay.Minutes + "_" + System.DateTime.Now.TimeOfDay.Seconds + "_" + System.DateTime.Now.TimeOfDay.Milliseconds + ".zip";
             // Unlike LogSystemInfo this lookup is not guarded, so a missing registry key throws
             // here before anything is zipped or uploaded.
-            RegistryKey key = Analyzers.LanmeVo.Utils.RegistryUtil.GetKey(@"HKLM\SOFTWARE\LanmeVo");
+            RegistryKey key = global::Analyzers.LanmeVo.Utils.RegistryUtil.GetKey(@"HKLM\SOFTWARE\LanmeVo");
             string SerialKey = (string)key.GetValue(@"SerialKey");
             if (Log.check(SerialKey))
             {

@@ -33,7 +33,9 @@ namespace LanmeVo.Analyzers.Impl
                         String[] shortcuts = Directory.GetFiles(curDir, "*.lnk");
                         foreach (String x in subDirs)
                         {
-                            queue.Enqueue(x);
+                            // Links to folders are not followed: one can lead back up the tree.
+                            if ((System.IO.File.GetAttributes(x) & FileAttributes.ReparsePoint) == 0)
+                                queue.Enqueue(x);
                         }
                         foreach (String file in shortcuts)
                         {
