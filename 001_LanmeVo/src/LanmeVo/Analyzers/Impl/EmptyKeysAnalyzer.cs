@@ -35,7 +35,7 @@ namespace LanmeVo.Analyzers.Impl
                     string[] subKeys = k.GetSubKeyNames();
                     string[] values = k.GetValueNames();
                     foreach (String s in subKeys)
-                        result = result && process(k.OpenSubKey(s));
+                        result = process(k.OpenSubKey(s)) && result;
 
 
                     // A parent is reported only after all its children, so the results list holds
