@@ -18,6 +18,15 @@ namespace PCheckbox
         private bool check;
         private bool red;
 
+        /// <summary>
+        /// The caption keeps its own font: a panel's font (Settings > General has a 1 pt one)
+        /// does not reach it.
+        /// </summary>
+        public PCheckBox()
+        {
+            Font = new Font("Microsoft Sans Serif", 8.25F);
+        }
+
         public string Caption
         {
             get { return caption; }
