@@ -50,6 +50,33 @@ namespace LanmeVo.Tests
             return form;
         }
 
+        /// <summary>
+        /// A scan with the given analyzers only, run to its end.
+        /// </summary>
+        public static LanmeVo.BLL.Scanner Scan(params int[] analyzers)
+        {
+            LanmeVo.BLL.Scanner scanner = new LanmeVo.BLL.Scanner(null);
+            for (int i = 0; i < 11; i++)
+            {
+                scanner.setScanningItem(i.ToString(), analyzers.Contains(i));
+            }
+            scanner.scan();
+            Until(() => !scanner.is_running());
+            return scanner;
+        }
+
+        /// <summary>
+        /// The window started with /scan, once the scan has ended and Next has been clicked.
+        /// </summary>
+        public static MainForm ScanInWindow()
+        {
+            MainForm form = ShowMainForm(true);
+            LanmeVo.BLL.Scanner scanner = (LanmeVo.BLL.Scanner)Field(form, "scanner");
+            Until(() => scanner.CurrentAnalyzer == 11 && !((System.Windows.Forms.Timer)Field(form, "updateTimer")).Enabled);
+            Click(Find<Control>(form, "pbNext"));
+            return form;
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
@@ -60,8 +87,15 @@ namespace LanmeVo.Tests
         /// </summary>
         public static void Click(Control control)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(control, new object[] { EventArgs.Empty });
+            Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Raises one of the control's events (OnClick, OnKeyDown, ...) as user input does.
+        /// </summary>
+        public static void Raise(Control control, string handler, EventArgs e)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
             Application.DoEvents();
         }
 

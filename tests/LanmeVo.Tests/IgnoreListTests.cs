@@ -32,14 +32,7 @@ namespace LanmeVo.Tests
 
         private static bool found(string key)
         {
-            Scanner scanner = new Scanner(null);
-            for (int i = 0; i < 11; i++)
-            {
-                scanner.setScanningItem(i.ToString(), i == 4);
-            }
-            scanner.scan();
-            Host.Until(() => !scanner.is_running());
-            return scanner.getAnalyzer(4).getResults().Any(o => o.Key == key);
+            return Host.Scan(4).getAnalyzer(4).getResults().Any(o => o.Key == key);
         }
 
         private static DataGridView ignoreList(MainForm form)

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Analyzers.LanmeVo.Utils;
 using Desktop.Components.QueuedTextBox;
@@ -16,19 +15,13 @@ namespace LanmeVo.Tests
     /// </summary>
     public class LibraryTests
     {
-        private static void key(Control box, Keys keys)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(box, new object[] { new KeyEventArgs(keys) });
-        }
-
         [Fact]
         public void SerialBoxesPassOverflowOnAndStepBack()
         {
             MainForm form = Host.ShowMainForm();
             QueuedTextBox[] boxes = { Host.Find<QueuedTextBox>(form, "qtb1"), Host.Find<QueuedTextBox>(form, "qtb2"), Host.Find<QueuedTextBox>(form, "qtb3") };
             Clipboard.SetText("ABCDE-12345-FGHIJ");
-            key(boxes[0], Keys.Control | Keys.V);
+            Host.Raise(boxes[0], "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
             Assert.Equal(new[] { "ABCDE", "12345", "FGHIJ" }, boxes.Select(b => b.Text));
 
             boxes[1].HandleVisit(boxes[0], new QueuedTextBoxEventArgs(QueuedTextBoxDirection.Forward, "X-Y"));
@@ -36,7 +29,7 @@ namespace LanmeVo.Tests
 
             boxes[0].SelectionStart = 0;
             boxes[1].SelectionStart = 0;
-            key(boxes[1], Keys.Back);
+            Host.Raise(boxes[1], "OnKeyDown", new KeyEventArgs(Keys.Back));
             Assert.Equal(5, boxes[0].SelectionStart);
             form.Close();
         }

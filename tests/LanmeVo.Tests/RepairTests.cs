@@ -34,25 +34,10 @@ namespace LanmeVo.Tests
             Ignores.remove(RegistryUtil.GetKey(SHARED).Name, "Shared DLLs");
         }
 
-        private static Scanner scan(params int[] analyzers)
-        {
-            Scanner scanner = new Scanner(null);
-            for (int i = 0; i < 11; i++)
-            {
-                scanner.setScanningItem(i.ToString(), analyzers.Contains(i));
-            }
-            scanner.scan();
-            Host.Until(() => !scanner.is_running());
-            return scanner;
-        }
-
         [Fact]
         public void UnregisteredTheWindowOffersToRegisterAndRepairsNothing()
         {
-            MainForm form = Host.ShowMainForm(true);
-            Scanner scanner = (Scanner)Host.Field(form, "scanner");
-            Host.Until(() => scanner.CurrentAnalyzer == 11 && !((Timer)Host.Field(form, "updateTimer")).Enabled);
-            Host.Click(Host.Find<Control>(form, "pbNext"));
+            MainForm form = Host.ScanInWindow();
             string offer = Host.Answer(DialogResult.Cancel, () => Host.Click(Host.Find<Control>(form, "pictureBox14"))).Single();
             Assert.Contains("register your copy of LanmeVo to fix these errors", offer);
             Assert.NotNull(RegistryUtil.GetKey(UNINSTALL));
@@ -63,7 +48,7 @@ namespace LanmeVo.Tests
         [Fact]
         public void FixBacksUpRepairsTheSelectedErrorsAndIgnoresTheRest()
         {
-            Scanner scanner = scan(1, 3);
+            Scanner scanner = Host.Scan(1, 3);
             scanner.getAnalyzer(3).getResults().Single(o => o.Value == "/nonexistent/lanmevotest-b.dll").Active = false;
             string backups = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LanmeVo", "Backups");
             DateTime before = DateTime.Now.AddSeconds(-1);
@@ -82,7 +67,7 @@ namespace LanmeVo.Tests
         [Fact]
         public void TheResultsTabShowsTheSavedLastScanAfterARestart()
         {
-            Scanner scanner = scan(3);
+            Scanner scanner = Host.Scan(3);
             scanner.getAnalyzer(3).getResults()[0].IsFixed = true;
             scanner.getAnalyzer(3).Ignored = 4;
             ResultsFiller.save(scanner);

@@ -78,9 +78,7 @@ namespace LanmeVo.Tests
         [Fact]
         public void EachAnalyzerFindsItsBadEntryAndNotTheGoodOne()
         {
-            Scanner scanner = new Scanner(null);
-            scanner.scan();
-            Host.Until(() => !scanner.is_running());
+            Scanner scanner = Host.Scan(Enumerable.Range(0, 11).ToArray());
             Assert.Equal(11, scanner.CurrentAnalyzer);
 
             string[] bad = { GUID + "01}", "uninstall\\lanmevotest-bad", "lanmevotest bad", "/nonexistent/lanmevotest.dll",
@@ -104,10 +102,8 @@ namespace LanmeVo.Tests
         [Fact]
         public void TheWindowListsTheErrorsAndIgnoresOne()
         {
-            MainForm form = Host.ShowMainForm(true);
+            MainForm form = Host.ScanInWindow();
             Scanner scanner = (Scanner)Host.Field(form, "scanner");
-            Host.Until(() => scanner.CurrentAnalyzer == 11 && !((Timer)Host.Field(form, "updateTimer")).Enabled);
-            Host.Click(Host.Find<Control>(form, "pbNext"));
             Assert.True(Host.Find<Panel>(form, "panelScan2").Visible);
             int total = scanner.TotalErrors;
             Label header = Host.Find<Label>(form, "lblHeader");
@@ -126,9 +122,14 @@ namespace LanmeVo.Tests
         }
 
         [Fact]
-        public void WithNothingCheckedTheNoErrorsPageShows()
+        public void HoverShowsTheHintAndWithNothingCheckedTheNoErrorsPageShows()
         {
             MainForm form = Host.ShowMainForm();
+            TextBox hint = Host.Find<TextBox>(form, "edtHint");
+            Host.Raise(Host.Find<Control>(form, "checkBox10"), "OnMouseEnter", EventArgs.Empty);
+            Assert.Equal("Finds file types whose associated program no longer exists.", hint.Text);
+            Host.Raise(Host.Find<Control>(form, "checkBox10"), "OnMouseLeave", EventArgs.Empty);
+            Assert.StartsWith("Please select the items you wish to scan", hint.Text);
             for (int i = 0; i < 11; i++)
             {
                 Host.Click(Host.Find<Control>(form, "checkBox" + i));

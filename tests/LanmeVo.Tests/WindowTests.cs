@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Analyzers.LanmeVo.Utils;
@@ -16,8 +15,7 @@ namespace LanmeVo.Tests
     {
         private static void mouse(Form form, string handler, int x, int y)
         {
-            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            Host.Raise(form, handler, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         [Fact]
