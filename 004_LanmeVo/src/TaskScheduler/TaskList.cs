@@ -34,14 +34,14 @@ namespace TaskScheduler
         /// Creates the task, or replaces it: command runs at time (HH:mm) on the schedule
         /// (DAILY, WEEKLY or MONTHLY).
         /// </summary>
-        public string Create(string name, string schedule, string time, string command)
+        public void Create(string name, string schedule, string time, string command)
         {
-            return schtasks("/Create /F /TN \"" + name + "\" /SC " + schedule + " /ST " + time + " /TR \"" + command.Replace("\"", "\\\"") + "\"");
+            schtasks("/Create /F /TN \"" + name + "\" /SC " + schedule + " /ST " + time + " /TR \"" + command.Replace("\"", "\\\"") + "\"");
         }
 
-        public string Delete(string name)
+        public void Delete(string name)
         {
-            return schtasks("/Delete /F /TN \"" + name + "\"");
+            schtasks("/Delete /F /TN \"" + name + "\"");
         }
     }
 }
