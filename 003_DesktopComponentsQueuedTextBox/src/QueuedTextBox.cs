@@ -105,6 +105,7 @@ namespace Desktop.Components.QueuedTextBox
 		}
 
 		private void QueuedTextBox_TextChanged(object sender, EventArgs e) {
+			changed(Text);
 		}
 		#endregion
 

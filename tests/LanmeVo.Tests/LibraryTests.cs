@@ -20,6 +20,16 @@ namespace LanmeVo.Tests
         {
             MainForm form = Host.ShowMainForm();
             QueuedTextBox[] boxes = { Host.Find<QueuedTextBox>(form, "qtb1"), Host.Find<QueuedTextBox>(form, "qtb2"), Host.Find<QueuedTextBox>(form, "qtb3") };
+            Host.Click(Host.Find<Control>(form, "pbFix"));
+            boxes[0].Focus();
+            foreach (char typed in "ab-c12xyz98kl")
+            {
+                boxes.Single(b => b.Focused).SelectedText = typed.ToString();
+            }
+            Assert.Equal(new[] { "ABC12", "XYZ98", "KL" }, boxes.Select(b => b.Text));
+            Assert.True(boxes[2].Focused);
+
+            boxes[0].SelectionStart = 0;
             Clipboard.SetText("ABCDE-12345-FGHIJ");
             Host.Raise(boxes[0], "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
             Assert.Equal(new[] { "ABCDE", "12345", "FGHIJ" }, boxes.Select(b => b.Text));
