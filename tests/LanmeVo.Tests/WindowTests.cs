@@ -31,13 +31,18 @@ namespace LanmeVo.Tests
         public void WithScanTheScanStartsAndClosingStopsItAndStoresFinishedProperly()
         {
             Settings.Settings.setBoolOption("finished_properly", false);
+            // Aborted in the middle of a log entry, the scan can leave its log file open, so it
+            // writes to one that no other test uses.
+            Logger.Logger.StartNew("tests-closed-scan.log");
             MainForm form = Host.ShowMainForm(true);
             Scanner scanner = (Scanner)Host.Field(form, "scanner");
+            Thread scan = (Thread)Host.Field(scanner, "thread");
             Assert.True(Host.Find<Panel>(form, "panelScan1").Visible);
             Assert.True(scanner.is_running());
             Host.Click(Host.Find<Control>(form, "pictureBox1"));
-            Thread.Sleep(200);
             Assert.False(scanner.is_running());
+            Assert.True(scan.Join(60000));
+            Logger.Logger.StartNew("tests.log");
             Assert.True(Settings.Settings.getBoolOption("finished_properly"));
         }
 
