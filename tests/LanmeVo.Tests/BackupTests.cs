@@ -44,7 +44,8 @@ namespace LanmeVo.Tests
             MainForm form = Host.ShowMainForm();
             Host.Click(Host.Find<Control>(form, "imgBackup"));
             DataGridView grid = Host.Find<DataGridView>(form, "gvBackup");
-            Func<DataGridViewRow, bool> ours = r => File.ReadAllText(Path.Combine(r.Cells[0].Value.ToString(), "0.rdb")).Contains("lanmevotest-backup");
+            Func<string, bool> holdsTree = file => File.Exists(file) && File.ReadAllText(file).Contains("lanmevotest-backup");
+            Func<DataGridViewRow, bool> ours = r => holdsTree(Path.Combine(r.Cells[0].Value.ToString(), "0.rdb"));
             Host.Select(grid, ours);
             string restored = Host.Answer(DialogResult.OK, () => Host.Click(Host.Find<Control>(form, "pictureBox19"))).Single();
             Assert.Equal("System Restore: Your system state has been successfully restored", restored);
