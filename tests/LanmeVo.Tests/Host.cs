@@ -36,6 +36,9 @@ namespace LanmeVo.Tests
             string tasks = Path.Combine(Path.GetTempPath(), "lanmevo-tests-schtasks.json");
             File.Delete(tasks);
             Environment.SetEnvironmentVariable("SCHTASKS_FILE", tasks);
+            // Xvfb starts the pointer at the screen's centre, over the centred window's check
+            // boxes; in a corner it sends the controls no events that a test did not raise.
+            Cursor.Position = new System.Drawing.Point(0, 0);
         }
 
         public static void Ready() { }
