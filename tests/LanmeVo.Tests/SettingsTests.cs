@@ -69,7 +69,18 @@ namespace LanmeVo.Tests
             MainForm form = settingsPage();
             using (WebPeer server = new WebPeer(url => up && url == "http://reports.example/diagnostic_report.php" ? "ok" : null))
             {
-                Func<string> send = () => Host.Answer(DialogResult.OK, () => Host.Click(Host.Find<Control>(form, "pictureBox22"))).Single();
+                Func<string> click = () => Host.Answer(DialogResult.OK, () => Host.Click(Host.Find<Control>(form, "pictureBox22"))).Single();
+                // The report lists the running processes. Under Mono, a process that ends while
+                // it is listed makes ProcessName throw; that is the machine's timing, so the
+                // click is repeated a few times.
+                Func<string> send = () =>
+                {
+                    for (int tries = 1; ; tries++)
+                    {
+                        try { return click(); }
+                        catch (Exception e) when (tries < 5 && e.GetBaseException().Message.EndsWith("has exited.")) { }
+                    }
+                };
                 Assert.Equal("Success: Diagnostic report was successfully submitted!", send());
                 Assert.Empty(Directory.GetFiles(logs, "*.zip"));
 
