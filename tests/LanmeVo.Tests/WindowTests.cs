@@ -50,6 +50,9 @@ namespace LanmeVo.Tests
         public void TheWindowMinimizesAndIsDragged()
         {
             MainForm form = Host.ShowMainForm();
+            // The window manager places the window before it gives it the focus; a drag before
+            // that placement would be undone by it.
+            Host.Until(() => Form.ActiveForm == form);
             int left = form.Left;
             int top = form.Top;
             mouse(form, "OnMouseDown", 10, 10);
