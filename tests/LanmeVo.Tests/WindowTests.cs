@@ -50,17 +50,15 @@ namespace LanmeVo.Tests
         public void TheWindowMinimizesAndIsDragged()
         {
             MainForm form = Host.ShowMainForm();
-            // The window manager places the window before it gives it the focus; a drag before
-            // that placement would be undone by it.
-            Host.Until(() => Form.ActiveForm == form);
             int left = form.Left;
             int top = form.Top;
             mouse(form, "OnMouseDown", 10, 10);
             mouse(form, "OnMouseMove", 40, 30);
             mouse(form, "OnMouseUp", 40, 30);
             mouse(form, "OnMouseMove", 90, 90);
-            Assert.Equal(left + 30, form.Left);
-            Assert.Equal(top + 20, form.Top);
+            // The window manager confirms the moves of Top and Left one at a time, so the
+            // window reaches its place once the last confirmation has come.
+            Host.Until(() => form.Left == left + 30 && form.Top == top + 20);
             Host.Click(Host.Find<Control>(form, "pictureBox2"));
             Host.Until(() => form.WindowState == FormWindowState.Minimized);
             form.Close();
