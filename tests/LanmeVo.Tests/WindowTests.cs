@@ -56,8 +56,8 @@ namespace LanmeVo.Tests
             mouse(form, "OnMouseMove", 40, 30);
             mouse(form, "OnMouseUp", 40, 30);
             mouse(form, "OnMouseMove", 90, 90);
-            // The window manager confirms the moves of Top and Left one at a time, so the
-            // window reaches its place once the last confirmation has come.
+            // Under a window manager the new place can show only after a moment (most likely
+            // it confirms the moves of Top and Left one at a time), so the test waits for it.
             Host.Until(() => form.Left == left + 30 && form.Top == top + 20);
             Host.Click(Host.Find<Control>(form, "pictureBox2"));
             Host.Until(() => form.WindowState == FormWindowState.Minimized);
