@@ -57,6 +57,18 @@ namespace LanmeVo.Tests
                 Assert.Equal("LanmeVo Update: You have the latest version", check());
                 xml = null;
                 Assert.Equal("LanmeVo Update: No updates available at the moment", check());
+
+                // Yes opens a web link only: a link that names a program on this machine is not run.
+                string script = Path.Combine(Path.GetTempPath(), "lanmevotest-update.sh");
+                string started = script + ".started";
+                File.Delete(started);
+                File.WriteAllText(script, "#!/bin/sh\ntouch " + started + "\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+                xml = "<a><update from='4.0' to='4.1.0.0' text='Run it?' link='" + script + "' registered='any'/></a>";
+                Host.Answer(DialogResult.Yes, () => Host.Click(Host.Find<Control>(form, "pictureBox8")));
+                System.Threading.Thread.Sleep(500);
+                Assert.False(File.Exists(started));
+                File.Delete(script);
             }
             form.Close();
         }

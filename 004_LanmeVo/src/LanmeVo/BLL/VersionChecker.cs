@@ -41,7 +41,8 @@ namespace LanmeVo.BLL {
             bool reg = global::LanmeVo.BLL.Log.check(serial);
             try {
                 XmlDocument doc = new XmlDocument();
-                doc.Load(GetXMLContent(url));
+                using (XmlReader reader = GetXMLContent(url))
+                    doc.Load(reader);
                 XmlNodeList list = doc.GetElementsByTagName("update");
                 XmlNodeList info_list = doc.GetElementsByTagName("info");
                 bool upd_avail = false;
@@ -91,7 +92,9 @@ namespace LanmeVo.BLL {
                 }
                 avail = true;
                 DialogResult dr = new YNDialog().show(header, text);
-                if (dr == DialogResult.Yes) {
+                // Only a web address is opened, so the manifest can't name a program to run.
+                Uri uri;
+                if (dr == DialogResult.Yes && Uri.TryCreate(link, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)) {
                     Process.Start(link);
                 }
             } catch (Exception ex) {
