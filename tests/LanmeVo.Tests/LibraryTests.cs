@@ -77,12 +77,12 @@ namespace LanmeVo.Tests
             File.WriteAllText(Path.Combine(source, "sub", "b.log"), "beta");
             File.WriteAllText(Path.Combine(source, "skipped.ini"), "ini files are not unzipped");
 
-            ZipUtil.ZipFiles(source, "out.zip", "secret");
-            ZipUtil.UnZipFiles(Path.Combine(source, "out.zip"), Path.Combine(root, "copy"), "secret", true);
+            ZipUtil.ZipFiles(source, Path.Combine(root, "out.zip"), "secret");
+            ZipUtil.UnZipFiles(Path.Combine(root, "out.zip"), Path.Combine(root, "copy"), "secret", true);
             Assert.Equal("alpha", File.ReadAllText(Path.Combine(root, "copy", "source", "a.txt")));
             Assert.Equal("beta", File.ReadAllText(Path.Combine(root, "copy", "source", "sub", "b.log")));
             Assert.False(File.Exists(Path.Combine(root, "copy", "source", "skipped.ini")));
-            Assert.False(File.Exists(Path.Combine(source, "out.zip")));
+            Assert.False(File.Exists(Path.Combine(root, "out.zip")));
             Directory.Delete(root, true);
         }
 
