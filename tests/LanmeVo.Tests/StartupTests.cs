@@ -53,6 +53,13 @@ namespace LanmeVo.Tests
             Assert.Equal("/usr/bin/user-agent --tray", RegistryUtil.GetKey(DISABLED + "HKCU").GetValue("lanmevotest-user"));
             Host.Click(Host.Find<Control>(form, "pbEnabling"));
             Assert.Equal("/usr/bin/user-agent --tray", RegistryUtil.GetKey(@"HKCU\" + RUN).GetValue("lanmevotest-user"));
+            // Sorted by a column, the grid's order is not the table's: only the selected item changes.
+            grid.Sort(grid.Columns[0], System.ComponentModel.ListSortDirection.Ascending);
+            Host.Select(grid, r => r.Cells[0].Value.ToString() == "lanmevotest-user");
+            Host.Click(Host.Find<Control>(form, "pbEnabling"));
+            Assert.Equal(@"HKCU\" + RUN + " Disabled", status(grid, "lanmevotest-user"));
+            Assert.Equal(@"HKLM\" + RUN + " Enabled", status(grid, "lanmevotest-machine"));
+            Host.Click(Host.Find<Control>(form, "pbEnabling"));
 
             Host.Click(Host.Find<Control>(form, "pictureBox11"));
             Assert.Equal(@"HKCU\" + RUN + " Disabled", status(grid, "lanmevotest-user"));

@@ -525,6 +525,7 @@ namespace LanmeVo {
 			panelScan1.Controls["pbNext"].Enabled = true;
 			RegistryKey rk = RegistryUtil.GetWritableKey("HKLM\\SOFTWARE\\LanmeVo");
 			rk.SetValue("Scanned", "yes");
+			rk.Close();
 			ResultsFiller.save(scanner);
 			lblCurrent.Text = "Your registry scan has been completed, please click Next to proceed.";
 			if (Settings.Settings.getBoolOption("AutoRepair")) {
@@ -615,13 +616,13 @@ namespace LanmeVo {
 				if (dgv.SelectedRows[0].Cells[3].Value.ToString() == "Disabled")
 				{
 					StartupManager.EnableItem(dgv.SelectedRows[0]);
-					dsStartUp.Tables[0].Rows[dgv.SelectedRows[0].Index][3] = "Enabled";
+					((DataRowView)dgv.SelectedRows[0].DataBoundItem).Row[3] = "Enabled";
 					dgv.SelectedRows[0].Cells[3].Value = "Enabled";
 				}
 				else
 				{
 					StartupManager.DisableItem(dgv.SelectedRows[0]);
-					dsStartUp.Tables[0].Rows[dgv.SelectedRows[0].Index][3] = "Disabled";
+					((DataRowView)dgv.SelectedRows[0].DataBoundItem).Row[3] = "Disabled";
 					dgv.SelectedRows[0].Cells[3].Value = "Disabled";
 				}
 				int index = dgv.SelectedRows[0].Index;
