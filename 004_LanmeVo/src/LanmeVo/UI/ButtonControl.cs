@@ -12,6 +12,8 @@ namespace LanmeVo.UI {
         private Scanner scanner;
         private Panel panel;
         private bool[] expanded;
+        private ToolTip tp = new ToolTip();
+        private Control[] removed = new Control[0];
         public ErrorsList(Scanner scanner, Panel panel) {
             this.scanner = scanner;
             this.panel = panel;
@@ -23,6 +25,12 @@ namespace LanmeVo.UI {
         }
 
         private void draw() {
+            // The controls are disposed one draw after their removal, as a click on one of them
+            // draws again and must end before it is disposed.
+            foreach (Control c in removed) c.Dispose();
+            removed = new Control[panel.Controls.Count];
+            panel.Controls.CopyTo(removed, 0);
+            tp.RemoveAll();
             panel.Controls.Clear();
             int cur_height = 0;
             int selected_errors = 0;
@@ -140,7 +148,6 @@ namespace LanmeVo.UI {
                             l11.Left = 40;
                             l11.Width = 260;
 
-                            ToolTip tp = new ToolTip();
                             tp.SetToolTip(l11, scanner.getAnalyzer(i).getResults()[j].Key +
                                 scanner.getAnalyzer(i).getResults()[j].Value);
 
