@@ -80,6 +80,7 @@ namespace LanmeVo.Tests
         {
             Scanner scanner = Host.Scan(Enumerable.Range(0, 11).ToArray());
             Assert.Equal(11, scanner.CurrentAnalyzer);
+            Assert.Equal("", scanner.ErrorsFound);
 
             string[] bad = { GUID + "01}", "uninstall\\lanmevotest-bad", "lanmevotest bad", "/nonexistent/lanmevotest.dll",
                 "lanmevotest-bad.exe", "lanmevotest-bad.hlp", "lanmevotest-missing", "| bad", "bad.lnk",
@@ -110,8 +111,11 @@ namespace LanmeVo.Tests
             Assert.Equal(total + " of " + total + " Errors Selected for Repair", header.Text);
 
             Panel errors = Host.Find<Panel>(form, "panelErrors");
-            Host.Click(Host.Find<Control>(errors, "btnExpand1"));
+            Control expand = Host.Find<Control>(errors, "btnExpand1");
+            Host.Click(expand);
             Host.Click(Host.Find<Control>(errors, "btnCheck1_0"));
+            // Each draw disposes the controls that the draw before it replaced.
+            Assert.True(expand.IsDisposed);
             Assert.Equal(total - 1 + " of " + total + " Errors Selected for Repair", header.Text);
             string key = scanner.getAnalyzer(1).getResults()[0].Key;
             Host.Click(Host.Find<Control>(errors, "lblIgnore1_0"));

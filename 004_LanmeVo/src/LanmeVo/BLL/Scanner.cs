@@ -107,10 +107,11 @@ namespace LanmeVo.BLL
             get
             {
                 // CurrentAnalyzer equals 11 after a routine ends, which is one past the array, so
-                // this check avoids an out-of-range index.
-                if (analyzers.Length > this.CurrentAnalyzer)
+                // this check avoids an out-of-range index. It is read once, as the worker moves it on.
+                int current = this.CurrentAnalyzer;
+                if (analyzers.Length > current)
                 {
-                    return analyzers[this.CurrentAnalyzer].Current;
+                    return analyzers[current].Current;
                 }
                 return "";
             }
@@ -139,9 +140,14 @@ namespace LanmeVo.BLL
         {
             get
             {
-                // Unlike CurrentScan this has no bounds check, so reading it after a routine has
-                // set CurrentAnalyzer to 11 throws IndexOutOfRangeException.
-                return analyzers[this.CurrentAnalyzer].ErrorCount.ToString();
+                // As in CurrentScan, there is no current analyzer once a routine has set
+                // CurrentAnalyzer to 11.
+                int current = this.CurrentAnalyzer;
+                if (analyzers.Length > current)
+                {
+                    return analyzers[current].ErrorCount.ToString();
+                }
+                return "";
             }
         }
 
