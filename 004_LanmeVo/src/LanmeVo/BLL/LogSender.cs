@@ -36,6 +36,7 @@ namespace LanmeVo.BLL
            // child fills the redirected pipe buffer and blocks.
            string output = p.StandardOutput.ReadToEnd();
            p.WaitForExit();
+           p.Close();
            return output;
        }
 
@@ -133,6 +134,7 @@ namespace LanmeVo.BLL
            foreach (Process theprocess in processlist)
            {
                Logger.Logger.Log(String.Format("Process: {0} ID: {1}", theprocess.ProcessName, theprocess.Id));
+               theprocess.Dispose();
             
            }
 
