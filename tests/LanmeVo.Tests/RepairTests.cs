@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Analyzers.LanmeVo.Utils;
 using LanmeVo.BLL;
+using Microsoft.Win32;
 using Xunit;
 
 namespace LanmeVo.Tests
@@ -17,6 +18,7 @@ namespace LanmeVo.Tests
     {
         private const string UNINSTALL = @"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\lanmevotest-repair";
         private const string SHARED = @"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\SharedDLLs";
+        private const string CLSID = @"HKCR\CLSID\{7e57c1a5-0000-4000-8000-0000000000f1}";
 
         public RepairTests()
         {
@@ -32,6 +34,10 @@ namespace LanmeVo.Tests
             Host.Key(SHARED).DeleteValue("/nonexistent/lanmevotest-a.dll", false);
             Host.Key(SHARED).DeleteValue("/nonexistent/lanmevotest-b.dll", false);
             Ignores.remove(RegistryUtil.GetKey(SHARED).Name, "Shared DLLs");
+            Host.DeleteKey(CLSID);
+            Host.DeleteKey(@"HKCR\lanmevotest.fixed");
+            Host.DeleteKey(@"HKCR\lanmevotest.kept");
+            Ignores.remove(Registry.ClassesRoot.Name + @"\lanmevotest.kept", "COM/ActiveX Entries");
         }
 
         [Fact]
@@ -62,6 +68,28 @@ namespace LanmeVo.Tests
             string backup = Directory.GetDirectories(backups).Single(d => Directory.GetCreationTime(d) >= before);
             Assert.Contains("lanmevotest-repair", File.ReadAllText(Path.Combine(backup, "0.rdb")));
             Directory.Delete(backup, true);
+        }
+
+        [Fact]
+        public void ComFixDropsOnlyTheDanglingAppIdAndSparesADeselectedClass()
+        {
+            Host.Key(CLSID).SetValue("", "still used");
+            Host.Key(CLSID).SetValue("AppID", "{7e57c1a5-0000-4000-8000-0000000000f2}");
+            Host.Key(@"HKCR\lanmevotest.fixed\CLSID").SetValue("", "{7e57c1a5-0000-4000-8000-0000000000f3}");
+            Host.Key(@"HKCR\lanmevotest.kept\CLSID").SetValue("", "{7e57c1a5-0000-4000-8000-0000000000f3}");
+            Scanner scanner = Host.Scan(0);
+            scanner.getAnalyzer(0).getResults().Single(o => o.Key.EndsWith("lanmevotest.kept")).Active = false;
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            scanner.fix();
+            Host.Until(() => !scanner.is_running());
+
+            Assert.Null(RegistryUtil.GetKey(CLSID).GetValue("AppID"));
+            Assert.Equal("still used", RegistryUtil.GetKey(CLSID).GetValue(""));
+            Assert.Null(RegistryUtil.GetKey(@"HKCR\lanmevotest.fixed"));
+            Assert.NotNull(RegistryUtil.GetKey(@"HKCR\lanmevotest.kept"));
+            string backups = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LanmeVo", "Backups");
+            foreach (string backup in Directory.GetDirectories(backups).Where(d => Directory.GetCreationTime(d) >= before))
+                Directory.Delete(backup, true);
         }
 
         [Fact]

@@ -101,9 +101,17 @@ namespace LanmeVo.Analyzers.Impl
                     {
                         try
                         {
-                            // The whole key is deleted, not only the flagged value. For an AppID
-                            // error, that means the entire CLSID entry goes.
-                            RegistryUtil.DeleteKey(o.Key);
+                            // For an AppID error only the AppID value goes, and the CLSID entry
+                            // stays; for a ClsID error the whole class key is deleted.
+                            if (o.Value == "AppID")
+                            {
+                                using (RegistryKey clsid = RegistryUtil.GetWritableKey(o.Key))
+                                    clsid.DeleteValue(o.Value);
+                            }
+                            else
+                            {
+                                RegistryUtil.DeleteKey(o.Key);
+                            }
                             o.IsFixed = true;
                         }
                         catch (Exception e)
@@ -112,8 +120,8 @@ namespace LanmeVo.Analyzers.Impl
                         }
                     }
                 }
-                // This repeats the CLSID scan and deletes any matches it finds, whether or not
-                // they were ignored or in results, and without setting IsFixed.
+                // This repeats the CLSID scan, and deletes a match only where it is a selected
+                // finding that is still there.
                 foreach (String subKey in KeyName.GetSubKeyNames())
                 {
                     String s = "";
@@ -127,7 +135,7 @@ namespace LanmeVo.Analyzers.Impl
                     }
                     try
                     {
-                        if (isID(s) && subKeyName.OpenSubKey(s) == null)
+                        if (isID(s) && subKeyName.OpenSubKey(s) == null && results.Exists(o => o.Active && o.Key == KeyName.OpenSubKey(subKey).Name))
                         {
                             RegistryUtil.DeleteKey(KeyName.OpenSubKey(subKey).Name);
                         }
