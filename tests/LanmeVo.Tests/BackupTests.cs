@@ -25,6 +25,8 @@ namespace LanmeVo.Tests
             key.SetValue("dword", -1, RegistryValueKind.DWord);
             key.SetValue("qword", -5000000000L, RegistryValueKind.QWord);
             key.SetValue("binary", new byte[] { 0, 7, 255 }, RegistryValueKind.Binary);
+            key.SetValue("multi", new[] { "one", @"C:\two" }, RegistryValueKind.MultiString);
+            key.SetValue("lines", "%HOME%first\r\nsecond\\n", RegistryValueKind.ExpandString);
             Host.Key(TREE + @"\child").SetValue("dword", 42, RegistryValueKind.DWord);
         }
 
@@ -56,6 +58,9 @@ namespace LanmeVo.Tests
             Assert.Equal(RegistryValueKind.DWord, key.GetValueKind("dword"));
             Assert.Equal(-5000000000L, key.GetValue("qword"));
             Assert.Equal(new byte[] { 0, 7, 255 }, key.GetValue("binary"));
+            Assert.Equal(new[] { "one", @"C:\two" }, key.GetValue("multi"));
+            Assert.Equal("%HOME%first\r\nsecond\\n", key.GetValue("lines", null, RegistryValueOptions.DoNotExpandEnvironmentNames));
+            Assert.Equal(RegistryValueKind.ExpandString, key.GetValueKind("lines"));
             Assert.Equal(42, RegistryUtil.GetKey(TREE + @"\child").GetValue("dword"));
 
             string folder = grid.SelectedRows[0].Cells[0].Value.ToString();

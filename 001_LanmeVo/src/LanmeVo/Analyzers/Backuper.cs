@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using Analyzers.LanmeVo.Utils;
 using Microsoft.Win32;
 
@@ -26,10 +27,11 @@ namespace LanmeVo.Analyzers
         {
             // Files are numbered 0.rdb, 1.rdb and so on in call order. newBackup() must run first
             // so that the folder exists.
-            TextWriter tw = new StreamWriter(currentBackupDir + @"\" + idx + ".rdb");
-            idx++;
-            writeKey(strRegistrySection, tw);
-            tw.Close();
+            using (TextWriter tw = new StreamWriter(currentBackupDir + @"\" + idx + ".rdb"))
+            {
+                idx++;
+                writeKey(strRegistrySection, tw);
+            }
         }
 
         /// <summary>
@@ -79,15 +81,22 @@ namespace LanmeVo.Analyzers
                     }
                     else
                     {
-                        // Any other kind takes exactly one line of data. A value whose text
-                        // contains a newline will shift every later line out of step.
-                        String data = tr.ReadLine();
+                        // Any other kind takes one line of data, or, where a count follows the
+                        // kind, that many escaped strings, one a line.
+                        String[] kind = typ.Split(' ');
+                        String[] strings = new String[kind.Length > 1 ? Int32.Parse(kind[1]) : 1];
+                        for (int j = 0; j < strings.Length; j++)
+                        {
+                            strings[j] = kind.Length > 1 ? Regex.Unescape(tr.ReadLine()) : tr.ReadLine();
+                        }
+                        typ = kind[0];
                         if (RegistryValueKind.ExpandString.ToString() == typ) typekind = RegistryValueKind.ExpandString;
                         if (RegistryValueKind.MultiString.ToString() == typ) typekind = RegistryValueKind.MultiString;
                         if (RegistryValueKind.String.ToString() == typ) typekind = RegistryValueKind.String;
                         if (RegistryValueKind.Unknown.ToString() == typ) typekind = RegistryValueKind.Unknown;
-                        key.SetValue(value, data, typekind);
+                        key.SetValue(value, typekind == RegistryValueKind.MultiString ? (Object)strings : strings[0], typekind);
                     }
+                    key.Close();
                 }
                 int child_count = Int32.Parse(tr.ReadLine());
                 for (int i = 0; i < child_count; i++)
@@ -109,9 +118,10 @@ namespace LanmeVo.Analyzers
             String[] files = Directory.GetFiles(dir);
             foreach (String s in files)
             {
-                TextReader tr = new StreamReader(s);
-                readKey(tr);
-                tr.Close();
+                using (TextReader tr = new StreamReader(s))
+                {
+                    readKey(tr);
+                }
             }
         }
 
@@ -129,7 +139,12 @@ namespace LanmeVo.Analyzers
             {
                 output.WriteLine(value);
                 RegistryValueKind typekind = currentKey.GetValueKind(value);
-                output.WriteLine(typekind.ToString());
+                // Text is kept as stored, with its %variables%. Text that one line can't hold, a
+                // MultiString or a value with a line break, has the count of its strings after
+                // the kind, and each string follows on a line, with \, CR and LF escaped.
+                Object text = currentKey.GetValue(value, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+                String[] strings = text as String[] ?? (text is String && ((String)text).IndexOfAny(new[] { '\r', '\n' }) >= 0 ? new[] { (String)text } : null);
+                output.WriteLine(typekind.ToString() + (strings == null ? "" : " " + strings.Length));
                 bool doneWrite = false;
                 switch (typekind)
                 {
@@ -151,10 +166,16 @@ namespace LanmeVo.Analyzers
                         doneWrite = true;
                         break;
                 }
-                if (!doneWrite)
+                if (strings != null)
                 {
-                    // For a MultiString, ToString() gives the array's type name, not its elements.
-                    output.WriteLine(currentKey.GetValue(value).ToString());
+                    foreach (String s in strings)
+                    {
+                        output.WriteLine(s.Replace(@"\", @"\\").Replace("\r", @"\r").Replace("\n", @"\n"));
+                    }
+                }
+                else if (!doneWrite)
+                {
+                    output.WriteLine(text.ToString());
                 }
             }
             String[] keys = currentKey.GetSubKeyNames();
@@ -162,8 +183,12 @@ namespace LanmeVo.Analyzers
             foreach (String subkey in keys)
             {
                 // The full name of each child is passed on, so writeKey can open it again by path.
-                writeKey(currentKey.OpenSubKey(subkey).Name, output);
+                using (RegistryKey child = currentKey.OpenSubKey(subkey))
+                {
+                    writeKey(child.Name, output);
+                }
             }
+            currentKey.Close();
         }
 
         public static void remove(String dir)
