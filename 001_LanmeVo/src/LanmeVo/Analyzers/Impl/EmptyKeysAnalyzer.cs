@@ -62,15 +62,17 @@ namespace LanmeVo.Analyzers.Impl
                 }
                 catch (Exception ex)
                 {
-                    // An unreadable key leaves result as it was, so it may still count as empty
-                    // for its parent.
+                    // A key that can't be read may hold values, so neither it nor its parent
+                    // counts as empty.
                     Logger.Logger.Log(ex);
+                    result = false;
                 }
 
             }
             catch (Exception ex)
             {
                 Logger.Logger.Log(ex);
+                result = false;
             }
 
             Logger.Logger.Log(" < EmptyKeysAnalyzer.process()");
