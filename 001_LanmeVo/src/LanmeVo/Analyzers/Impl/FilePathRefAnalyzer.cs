@@ -61,9 +61,17 @@ namespace LanmeVo.Analyzers.Impl
                         String[] valueNames = k.GetValueNames();
                         foreach (String x in subKeyNames)
                         {
-                            // OpenSubKey can return null for a key that cannot be opened. The null
-                            // then fails when it is dequeued and is caught as a per-key error.
-                            queue.Enqueue(k.OpenSubKey(x));
+                            // A subkey that is gone (null) or can't be opened is left out; its
+                            // siblings and this key's values are still checked.
+                            try
+                            {
+                                RegistryKey sub = k.OpenSubKey(x);
+                                if (sub != null) queue.Enqueue(sub);
+                            }
+                            catch (Exception e)
+                            {
+                                Logger.Logger.Log(e);
+                            }
                         }
                         foreach (String v in valueNames)
                         {
@@ -98,6 +106,7 @@ namespace LanmeVo.Analyzers.Impl
                     {
                         Logger.Logger.Log(e);
                     }
+                    k.Close();
                 }
             }
             catch (Exception e)
@@ -138,8 +147,8 @@ namespace LanmeVo.Analyzers.Impl
                 {
                     try
                     {
-                        RegistryKey key = RegistryUtil.GetWritableKey(o.Key);
-                        key.DeleteValue(o.Value);
+                        using (RegistryKey key = RegistryUtil.GetWritableKey(o.Key))
+                            key.DeleteValue(o.Value);
                         o.IsFixed = true;
                     }
                     catch (Exception e)
