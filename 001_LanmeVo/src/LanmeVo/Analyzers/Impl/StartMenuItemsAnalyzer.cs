@@ -23,10 +23,9 @@ namespace LanmeVo.Analyzers.Impl
                         idx++;
                         if (idx % pause == 0) Current = key.ToString()+subkey;
                         // Each subkey name is checked as a folder under the user's Programs folder
-                        // and under the All Users Start Menu folder, which is reached three levels
-                        // up.
+                        // and under the all users' Programs folder.
                         String s = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
-                        String commonProgs = s + @"\..\..\..\All Users\Start Menu\Programs";
+                        String commonProgs = Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms);
                         if (!Directory.Exists(s+@"\"+subkey) && !Directory.Exists(commonProgs + @"\" + subkey))
                         {
                             var keyAndIp = new AnalyserOutcome();
