@@ -13,9 +13,9 @@ namespace Analyzers.LanmeVo.Utils
         {
             Logger.Logger.Log(" > Ignores.add( " + k + ", " + analyzer + " )");
             // The per-analyzer key is created first so that the writable open below finds it.
-            RegistryUtil.CreateKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer);
-            RegistryKey writableKey = RegistryUtil.GetWritableKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer);
-            writableKey.SetValue(k, (int)(1));
+            RegistryUtil.CreateKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer).Close();
+            using (RegistryKey writableKey = RegistryUtil.GetWritableKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer))
+                writableKey.SetValue(k, (int)(1));
             Logger.Logger.Log(" < Ignores.add()");
         }
 
@@ -26,8 +26,8 @@ namespace Analyzers.LanmeVo.Utils
             // swallowed.
             try
             {
-                RegistryKey writableKey = RegistryUtil.GetWritableKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer);
-                writableKey.DeleteValue(k);
+                using (RegistryKey writableKey = RegistryUtil.GetWritableKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer))
+                    writableKey.DeleteValue(k);
             }
             catch (Exception e)
             {
@@ -43,9 +43,9 @@ namespace Analyzers.LanmeVo.Utils
             // not ignored when the ignore store cannot be read.
             try
             {
-                RegistryKey writableKey = RegistryUtil.GetWritableKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer);
-                if (writableKey.GetValue(k) != null)
-                    return true;
+                using (RegistryKey writableKey = RegistryUtil.GetWritableKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer))
+                    if (writableKey.GetValue(k) != null)
+                        return true;
             }
             catch (Exception e)
             {

@@ -49,12 +49,14 @@ namespace LanmeVo.Analyzers.Impl
                             this.addResult(outcome);
                         }
                     }
+                    o.Close();
                 }
                 catch (Exception ex)
                 {
                     Logger.Logger.Log(ex);
                 }
             }
+            key.Close();
 
             Logger.Logger.Log(" < AppPathAnalyzer.routine()");
         }
@@ -77,8 +79,9 @@ namespace LanmeVo.Analyzers.Impl
                     {
                         // Key is the full name of the program key; its parent is the App Paths
                         // key, from which the subkey tree is deleted.
-                        RegistryKey k = RegistryUtil.GetParent(RegistryUtil.GetWritableKey(o.Key));
-                        k.DeleteSubKeyTree(o.Value);
+                        using (RegistryKey key = RegistryUtil.GetWritableKey(o.Key))
+                        using (RegistryKey k = RegistryUtil.GetParent(key))
+                            k.DeleteSubKeyTree(o.Value);
                         o.IsFixed = true;
                     }
                     catch (Exception ex)

@@ -79,8 +79,8 @@ namespace LanmeVo.Analyzers.Impl
                 {
                     try
                     {
-                        RegistryKey key = RegistryUtil.GetWritableKey(o.Key);
-                        key.DeleteValue(o.Value);
+                        using (RegistryKey key = RegistryUtil.GetWritableKey(o.Key))
+                            key.DeleteValue(o.Value);
                         o.IsFixed = true;
                     }
                     catch (Exception e)

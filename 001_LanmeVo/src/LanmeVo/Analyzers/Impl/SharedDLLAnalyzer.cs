@@ -70,8 +70,8 @@ namespace LanmeVo.Analyzers.Impl
                 {
                     try
                     {
-                        RegistryKey k = RegistryUtil.GetWritableKey(o.Key);
-                        k.DeleteValue(o.Value);
+                        using (RegistryKey k = RegistryUtil.GetWritableKey(o.Key))
+                            k.DeleteValue(o.Value);
                         o.IsFixed = true;
                     }
                     catch (Exception ex)

@@ -33,6 +33,7 @@ namespace LanmeVo.Analyzers.Impl
                         keyAndIp.Value = value;
                         addResult(keyAndIp);
                     }
+                    subkey.Close();
                 }
                 catch (Exception e)
                 {
