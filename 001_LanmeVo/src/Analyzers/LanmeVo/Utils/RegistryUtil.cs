@@ -126,8 +126,8 @@ namespace Analyzers.LanmeVo.Utils
                 case "HKDD":
                     return Registry.DynData;
                 default:
-                    throw new ArgumentException(name,
-                        string.Format("The {0} is a unknown hive name.", name));
+                    throw new ArgumentException(string.Format("The {0} is a unknown hive name.", name),
+                        name);
             }
         }
 
