@@ -96,6 +96,8 @@ namespace Desktop.Components.QueuedTextBox
 					Text = goodStuff.Substring(0, MaxCharacters);
 					if (GoNextEvent!=null)
 						GoNextEvent(this, new QueuedTextBoxEventArgs(QueuedTextBoxDirection.Forward, goodStuff.Substring(MaxCharacters)));
+				} else {
+					Text = goodStuff;
 				}
 				// Handling the key stops the default paste, so the text is not inserted a second
 				// time.

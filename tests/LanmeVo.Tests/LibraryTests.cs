@@ -33,6 +33,12 @@ namespace LanmeVo.Tests
             Clipboard.SetText("ABCDE-12345-FGHIJ");
             Host.Raise(boxes[0], "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
             Assert.Equal(new[] { "ABCDE", "12345", "FGHIJ" }, boxes.Select(b => b.Text));
+            // A paste that fits in the box stays in it.
+            boxes[2].Text = "";
+            Clipboard.SetText("K-L");
+            Host.Raise(boxes[2], "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+            Assert.Equal("KL", boxes[2].Text);
+            boxes[2].Text = "FGHIJ";
 
             boxes[1].HandleVisit(boxes[0], new QueuedTextBoxEventArgs(QueuedTextBoxDirection.Forward, "X-Y"));
             Assert.Equal(new[] { "XY123", "45FGH" }, boxes.Skip(1).Select(b => b.Text));
