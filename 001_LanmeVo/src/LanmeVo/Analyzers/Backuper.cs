@@ -142,14 +142,14 @@ namespace LanmeVo.Analyzers
                 // Text is kept as stored, with its %variables%. Text that one line can't hold, a
                 // MultiString or a value with a line break, has the count of its strings after
                 // the kind, and each string follows on a line, with \, CR and LF escaped.
-                Object text = currentKey.GetValue(value, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
-                String[] strings = text as String[] ?? (text is String && ((String)text).IndexOfAny(new[] { '\r', '\n' }) >= 0 ? new[] { (String)text } : null);
+                Object data = currentKey.GetValue(value, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+                String[] strings = data as String[] ?? (data is String && ((String)data).IndexOfAny(new[] { '\r', '\n' }) >= 0 ? new[] { (String)data } : null);
                 output.WriteLine(typekind.ToString() + (strings == null ? "" : " " + strings.Length));
                 bool doneWrite = false;
                 switch (typekind)
                 {
                     case RegistryValueKind.Binary:
-                        Byte[] b = (Byte[])currentKey.GetValue(value);
+                        Byte[] b = (Byte[])data;
                         output.WriteLine(b.Length);
                         for (int i = 0; i < b.Length; i++)
                         {
@@ -158,11 +158,11 @@ namespace LanmeVo.Analyzers
                         doneWrite = true;
                         break;
                     case RegistryValueKind.DWord:
-                        output.WriteLine(((int)currentKey.GetValue(value)).ToString());
+                        output.WriteLine(((int)data).ToString());
                         doneWrite = true;
                         break;
                     case RegistryValueKind.QWord:
-                        output.WriteLine(((long)currentKey.GetValue(value)).ToString());
+                        output.WriteLine(((long)data).ToString());
                         doneWrite = true;
                         break;
                 }
@@ -175,7 +175,7 @@ namespace LanmeVo.Analyzers
                 }
                 else if (!doneWrite)
                 {
-                    output.WriteLine(text.ToString());
+                    output.WriteLine(data.ToString());
                 }
             }
             String[] keys = currentKey.GetSubKeyNames();
