@@ -15,7 +15,7 @@ namespace LanmeVo.Analyzers
         /// Progress is published once every this many visited items, so Current is updated on every
         /// tenth item rather than on each one.
         /// </summary>
-        protected const int pause = 10;
+        protected const int progressStep = 10;
         /// <summary>
         /// Current is guarded by its own lock so another thread can read progress while routine()
         /// writes it.

@@ -20,7 +20,7 @@ namespace LanmeVo.Analyzers.Impl
             {
                 count++;
                 // update the progress bar or other Gui elements every once in a while
-                if (count % 10 == 0)
+                if (count % progressStep == 0)
                     Current = key.ToString() + subKey;
 
                 try
@@ -29,11 +29,10 @@ namespace LanmeVo.Analyzers.Impl
 
                     // The empty name reads the key's default value; the cast throws for non-string
                     // data, which is logged and skipped.
-                    string valueName = (String)o.GetValue("");
+                    string value = (String)o.GetValue("");
 
-                    if (valueName != null)
+                    if (value != null)
                     {
-                        string value = valueName;
                         // Keys with no default value are never reported.
                         if (!FileUtil.fileExists(value))
                         {

@@ -29,52 +29,52 @@ namespace LanmeVo.Analyzers.Impl
         public override void routine()
         {
             Logger.Logger.Log(" > ComActiveXEntriesAnalyzer.routine()");
-            RegistryKey KeyName = RegistryUtil.GetKey(@"HKCR");
-            RegistryKey subKeyName = RegistryUtil.GetKey(@"HKCR\CLSID");
-            foreach (String subKey in subKeyName.GetSubKeyNames())
+            RegistryKey classesRoot = RegistryUtil.GetKey(@"HKCR");
+            RegistryKey clsidKey = RegistryUtil.GetKey(@"HKCR\CLSID");
+            foreach (String subKey in clsidKey.GetSubKeyNames())
             {
                 // Only CLSIDs with an AppID are checked. The finding is raised when that AppID has
                 // no key under HKCR\AppID.
-                if (isID(subKey) && subKeyName.OpenSubKey(subKey).GetValue("AppID") != null)
+                if (isID(subKey) && clsidKey.OpenSubKey(subKey).GetValue("AppID") != null)
                 {
-                    String s = (String)subKeyName.OpenSubKey(subKey).GetValue("AppID");
+                    String s = (String)clsidKey.OpenSubKey(subKey).GetValue("AppID");
                     if (isID(s) && RegistryUtil.GetKey(@"HKCR\AppID\" + s) == null)
                     {
-                        var keyAndIp = new AnalyserOutcome();
-                        keyAndIp.Active = true;
-                        keyAndIp.Description = "AppID error:";
-                        keyAndIp.Key = subKeyName.OpenSubKey(subKey).Name;
-                        keyAndIp.Value = "AppID";
-                        keyAndIp.IsFixed = false;
-                        addResult(keyAndIp);
+                        var outcome = new AnalyserOutcome();
+                        outcome.Active = true;
+                        outcome.Description = "AppID error:";
+                        outcome.Key = clsidKey.OpenSubKey(subKey).Name;
+                        outcome.Value = "AppID";
+                        outcome.IsFixed = false;
+                        addResult(outcome);
                     }
                 }
             }
 
             // Second pass: for each class under HKCR that has a CLSID default, it checks whether
             // that CLSID exists under HKCR\CLSID.
-            foreach (String subKey in KeyName.GetSubKeyNames())
+            foreach (String subKey in classesRoot.GetSubKeyNames())
             {
                 String s = "";
                 try
                 {
                     // For keys with no CLSID subkey, OpenSubKey returns null, so the exception is
                     // caught and s stays empty. isID then rejects it.
-                    s = (String)KeyName.OpenSubKey(subKey).OpenSubKey("CLSID").GetValue("");
+                    s = (String)classesRoot.OpenSubKey(subKey).OpenSubKey("CLSID").GetValue("");
                 }
                 catch (Exception e)
                 {
                     Logger.Logger.Log(e);
                 }
-                if (isID(s) && subKeyName.OpenSubKey(s) == null)
+                if (isID(s) && clsidKey.OpenSubKey(s) == null)
                 {
-                    var keyAndIp = new AnalyserOutcome();
-                    keyAndIp.Active = true;
-                    keyAndIp.Description = "ClsID error:";
-                    keyAndIp.Key = KeyName.OpenSubKey(subKey).Name;
-                    keyAndIp.Value = "Clsid";
-                    keyAndIp.IsFixed = false;
-                    addResult(keyAndIp);
+                    var outcome = new AnalyserOutcome();
+                    outcome.Active = true;
+                    outcome.Description = "ClsID error:";
+                    outcome.Key = classesRoot.OpenSubKey(subKey).Name;
+                    outcome.Value = "Clsid";
+                    outcome.IsFixed = false;
+                    addResult(outcome);
                 }
             }
             Logger.Logger.Log(" > ComActiveXEntriesAnalyzer.routine()");
@@ -93,8 +93,8 @@ namespace LanmeVo.Analyzers.Impl
             Logger.Logger.Log(" < ComActiveXEntriesAnalyzer.fix()");
             try
             {
-                RegistryKey KeyName = RegistryUtil.GetKey(@"HKCR");
-                RegistryKey subKeyName = RegistryUtil.GetKey(@"HKCR\CLSID");
+                RegistryKey classesRoot = RegistryUtil.GetKey(@"HKCR");
+                RegistryKey clsidKey = RegistryUtil.GetKey(@"HKCR\CLSID");
                 foreach (AnalyserOutcome o in results)
                 {
                     if (o.Active)
@@ -122,12 +122,12 @@ namespace LanmeVo.Analyzers.Impl
                 }
                 // This repeats the CLSID scan, and deletes a match only where it is a selected
                 // finding that is still there.
-                foreach (String subKey in KeyName.GetSubKeyNames())
+                foreach (String subKey in classesRoot.GetSubKeyNames())
                 {
                     String s = "";
                     try
                     {
-                        s = (String)KeyName.OpenSubKey(subKey).OpenSubKey("CLSID").GetValue("");
+                        s = (String)classesRoot.OpenSubKey(subKey).OpenSubKey("CLSID").GetValue("");
                     }
                     catch (Exception e)
                     {
@@ -135,9 +135,9 @@ namespace LanmeVo.Analyzers.Impl
                     }
                     try
                     {
-                        if (isID(s) && subKeyName.OpenSubKey(s) == null && results.Exists(o => o.Active && o.Key == KeyName.OpenSubKey(subKey).Name))
+                        if (isID(s) && clsidKey.OpenSubKey(s) == null && results.Exists(o => o.Active && o.Key == classesRoot.OpenSubKey(subKey).Name))
                         {
-                            RegistryUtil.DeleteKey(KeyName.OpenSubKey(subKey).Name);
+                            RegistryUtil.DeleteKey(classesRoot.OpenSubKey(subKey).Name);
                         }
                     }
                     catch (Exception e)

@@ -23,7 +23,7 @@ namespace LanmeVo.Analyzers.Impl
                 // The counter spans the whole run across all users and is reset only in routine().
                 count++;
                 // update the progress bar or other Gui elements every once in a while
-                if (count % 10 == 0)
+                if (count % progressStep == 0)
                     Current = k.ToString();
 
                 // get the sub keys list; if this list is not empty, for each sub key

@@ -23,40 +23,40 @@ namespace LanmeVo.Analyzers.Impl
                     if (sub_key_name[0] != '.')
                         continue;
                     bool isError = false;
-                    String ext = (String)key.OpenSubKey(sub_key_name).GetValue("");
-                    if (ext != null && ext != "")
+                    String progId = (String)key.OpenSubKey(sub_key_name).GetValue("");
+                    if (progId != null && progId != "")
                     {
                         try
                         {
                             // A ProgID that has no key of its own is skipped rather than reported.
-                            if (key.OpenSubKey(ext) == null)
+                            if (key.OpenSubKey(progId) == null)
                                 continue;
-                            RegistryKey subkey = RegistryUtil.GetKey(@"HKCR\" + ext + @"\shell\open\command");
+                            RegistryKey subkey = RegistryUtil.GetKey(@"HKCR\" + progId + @"\shell\open\command");
                             idx++;
-                            if (idx % pause == 0) Current = subkey.ToString();
+                            if (idx % progressStep == 0) Current = subkey.ToString();
                             if (subkey != null)
                             {
-                                String ass = (String)subkey.GetValue("");
+                                String command = (String)subkey.GetValue("");
                                 // The "%1" argument is removed first. For example, "\"C:\p.exe\"
                                 // \"%1\"" becomes "\"C:\p.exe\" ".
-                                if (ass.Contains("\"%1\""))
+                                if (command.Contains("\"%1\""))
                                 {
-                                    ass = ass.Remove(ass.IndexOf("\"%1\""));
+                                    command = command.Remove(command.IndexOf("\"%1\""));
                                 }
-                                if (ass.Contains("%1"))
+                                if (command.Contains("%1"))
                                 {
-                                    ass = ass.Remove(ass.IndexOf("%1"));
+                                    command = command.Remove(command.IndexOf("%1"));
                                 }
-                                if (ass[0] == '"')
+                                if (command[0] == '"')
                                 {
                                     // Takes the text between the first pair of quotes, so
                                     // "\"C:\p.exe\" " gives "C:\p.exe". Commands that are not
                                     // quoted are skipped and never reported.
-                                    ass = ass.Substring((ass.IndexOf('"')) + 1, ass.IndexOf('"', 1) - 1);
+                                    command = command.Substring((command.IndexOf('"')) + 1, command.IndexOf('"', 1) - 1);
                                 }
                                 else
                                     continue;
-                                if (!File.Exists(ass) && !File.Exists(Environment.SystemDirectory + "\\" + ass))
+                                if (!File.Exists(command) && !File.Exists(Environment.SystemDirectory + "\\" + command))
                                     isError = true;
                             }
                         }
@@ -67,15 +67,15 @@ namespace LanmeVo.Analyzers.Impl
                     }
                     if (isError)
                     {
-                        var keyAndIp = new AnalyserOutcome();
-                        keyAndIp.Active = true;
-                        keyAndIp.Description = "Error with program association:";
+                        var outcome = new AnalyserOutcome();
+                        outcome.Active = true;
+                        outcome.Description = "Error with program association:";
                         // The key reported is the extension key. fix() deletes that key, which
                         // removes the association entirely.
-                        keyAndIp.Key = key.OpenSubKey(sub_key_name).Name;
-                        keyAndIp.Value = ext;
-                        keyAndIp.IsFixed = false;
-                        addResult(keyAndIp);
+                        outcome.Key = key.OpenSubKey(sub_key_name).Name;
+                        outcome.Value = progId;
+                        outcome.IsFixed = false;
+                        addResult(outcome);
                     }
                 }
                 catch (Exception e)

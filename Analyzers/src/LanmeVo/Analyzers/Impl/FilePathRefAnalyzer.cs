@@ -52,7 +52,7 @@ namespace LanmeVo.Analyzers.Impl
                 {
                     RegistryKey k = queue.Dequeue();
                     idx++;
-                    if (idx % pause == 0) Current = k.ToString();
+                    if (idx % progressStep == 0) Current = k.ToString();
                     try
                     {
                         // Both arrays are fetched before any work is done. If reading one key
@@ -90,13 +90,13 @@ namespace LanmeVo.Analyzers.Impl
                                     // value is flagged.
                                     if (isPath(cur) && !File.Exists(cur) && !Directory.Exists(cur))
                                     {
-                                        var keyAndIp = new AnalyserOutcome();
-                                        keyAndIp.Active = true;
-                                        keyAndIp.Description = "File not exists:";
-                                        keyAndIp.Key = k.Name;
-                                        keyAndIp.Value = v;
-                                        keyAndIp.IsFixed = false;
-                                        addResult(keyAndIp);
+                                        var outcome = new AnalyserOutcome();
+                                        outcome.Active = true;
+                                        outcome.Description = "File not exists:";
+                                        outcome.Key = k.Name;
+                                        outcome.Value = v;
+                                        outcome.IsFixed = false;
+                                        addResult(outcome);
                                     }
                                 }
                             }

@@ -20,20 +20,20 @@ namespace LanmeVo.Analyzers.Impl
                 try
                 {
                     idx++;
-                    if (idx % pause == 0) Current = fontsKey.ToString() + v;
+                    if (idx % progressStep == 0) Current = fontsKey.ToString() + v;
                     String sysDir = Environment.SystemDirectory;
                     String s = (String)fontsKey.GetValue(v);
                     // A relative name is looked up in the Fonts folder, which is a sibling of the
                     // system directory.
                     if (!File.Exists(s) && !File.Exists(sysDir + @"//..//Fonts//" + s))
                     {
-                        var keyAndIp = new AnalyserOutcome();
-                        keyAndIp.Active = true;
-                        keyAndIp.Description = "File doesn't exist:";
-                        keyAndIp.Key = fontsKey.Name;
-                        keyAndIp.Value = v;
-                        keyAndIp.IsFixed = false;
-                        addResult(keyAndIp);
+                        var outcome = new AnalyserOutcome();
+                        outcome.Active = true;
+                        outcome.Description = "File doesn't exist:";
+                        outcome.Key = fontsKey.Name;
+                        outcome.Value = v;
+                        outcome.IsFixed = false;
+                        addResult(outcome);
                     }
                 }
                 catch (Exception e)

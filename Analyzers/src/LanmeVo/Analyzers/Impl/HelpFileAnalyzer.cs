@@ -27,21 +27,21 @@ namespace LanmeVo.Analyzers.Impl
                         idx++;
                         // The key and the value name are joined with no separator, so this text is
                         // only meant for progress display.
-                        if (idx % pause == 0) Current = key.ToString() + v;
+                        if (idx % progressStep == 0) Current = key.ToString() + v;
                         string path = (string)key.GetValue(v);
                         // For example, a value "app.hlp" with data "C:\Docs" is checked as
                         // "C:\Docs\app.hlp".
                         if (!System.IO.File.Exists(path + @"\" + v))
                         {
-                            var keyAndIp = new AnalyserOutcome();
-                            keyAndIp.Active = true;
-                            keyAndIp.Description = "File doesn't exist:";
+                            var outcome = new AnalyserOutcome();
+                            outcome.Active = true;
+                            outcome.Description = "File doesn't exist:";
                             // The key and value name are stored separately so that fix() can
                             // delete just this value.
-                            keyAndIp.Key = key.Name;
-                            keyAndIp.Value = v;
-                            keyAndIp.IsFixed = false;
-                            addResult(keyAndIp);
+                            outcome.Key = key.Name;
+                            outcome.Value = v;
+                            outcome.IsFixed = false;
+                            addResult(outcome);
                         }
                     }
                     catch (Exception e)

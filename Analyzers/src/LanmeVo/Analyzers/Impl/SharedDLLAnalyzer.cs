@@ -26,7 +26,7 @@ namespace LanmeVo.Analyzers.Impl
                     // is stale.
                     count++;
                     // update the progress bar or other Gui elements every once in a while
-                    if (count % 10 == 0)
+                    if (count % progressStep == 0)
                         Current = o.ToString() + k;
 
                     // File.Exists returns false for relative paths it cannot resolve and for

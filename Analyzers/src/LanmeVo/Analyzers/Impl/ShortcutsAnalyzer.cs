@@ -24,7 +24,7 @@ namespace LanmeVo.Analyzers.Impl
                 {
                     String curDir = queue.Dequeue();
                     idx++;
-                    if (idx % pause == 0) Current = curDir;
+                    if (idx % progressStep == 0) Current = curDir;
                     try
                     {
                         // A folder that cannot be read, such as one with access denied, throws
@@ -40,21 +40,20 @@ namespace LanmeVo.Analyzers.Impl
                         foreach (String file in shortcuts)
                         {
                             WshShell shell = new WshShell();
-                            string shortcutAddress = file;
-                            IWshShortcut shortcut = shell.CreateShortcut(shortcutAddress) as IWshShortcut;
+                            IWshShortcut shortcut = shell.CreateShortcut(file) as IWshShortcut;
 
                             // A shortcut with an empty TargetPath fails both checks and is
                             // flagged.
                             if (!System.IO.File.Exists(shortcut.TargetPath) && !Directory.Exists(shortcut.TargetPath))
                             {
-                                var keyAndIp = new AnalyserOutcome();
-                                keyAndIp.Active = true;
-                                keyAndIp.Description = "Link to nowhere:";
+                                var outcome = new AnalyserOutcome();
+                                outcome.Active = true;
+                                outcome.Description = "Link to nowhere:";
                                 // Key holds the shortcut's file path, so fix() deletes that file
                                 // rather than any registry entry.
-                                keyAndIp.Key = shortcut.FullName;
-                                keyAndIp.Value = null;
-                                addResult(keyAndIp);
+                                outcome.Key = shortcut.FullName;
+                                outcome.Value = null;
+                                addResult(outcome);
                             }
                         }
                     }

@@ -21,21 +21,21 @@ namespace LanmeVo.Analyzers.Impl
                     try
                     {
                         idx++;
-                        if (idx % pause == 0) Current = key.ToString()+subkey;
+                        if (idx % progressStep == 0) Current = key.ToString()+subkey;
                         // Each subkey name is checked as a folder under the user's Programs folder
                         // and under the all users' Programs folder.
                         String s = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
                         String commonProgs = Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms);
                         if (!Directory.Exists(s+@"\"+subkey) && !Directory.Exists(commonProgs + @"\" + subkey))
                         {
-                            var keyAndIp = new AnalyserOutcome();
-                            keyAndIp.Active = true;
-                            keyAndIp.Description = "Path doesn't exist:";
-                            keyAndIp.Key = key.Name + @"\" + subkey;
+                            var outcome = new AnalyserOutcome();
+                            outcome.Active = true;
+                            outcome.Description = "Path doesn't exist:";
+                            outcome.Key = key.Name + @"\" + subkey;
                             // Only the per-user path is reported, even though the common folder
                             // was also checked.
-                            keyAndIp.Value = s + @"\" + subkey;
-                            addResult(keyAndIp);
+                            outcome.Value = s + @"\" + subkey;
+                            addResult(outcome);
                         }
                     }
                     catch (Exception e)

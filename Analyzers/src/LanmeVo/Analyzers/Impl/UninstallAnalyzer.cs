@@ -18,20 +18,20 @@ namespace LanmeVo.Analyzers.Impl
                 try
                 {
                     idx++;
-                    if (idx % pause == 0) Current = uninstallKey.ToString();
+                    if (idx % progressStep == 0) Current = uninstallKey.ToString();
                     RegistryKey subkey = uninstallKey.OpenSubKey(sub_key);
                     // A subkey that lacks an UninstallString is skipped.
                     String value = (String)subkey.GetValue("UninstallString");
                     if (value != null && value != "" && !FileUtil.fileExists(value))
                     {
-                        var keyAndIp = new AnalyserOutcome();
-                        keyAndIp.Active = true;
-                        keyAndIp.Description = "File doesn't exist:";
-                        keyAndIp.Key = subkey.Name;
+                        var outcome = new AnalyserOutcome();
+                        outcome.Active = true;
+                        outcome.Description = "File doesn't exist:";
+                        outcome.Key = subkey.Name;
                         // Value stores the command text here, not a value name, and fix() does not
                         // use it.
-                        keyAndIp.Value = value;
-                        addResult(keyAndIp);
+                        outcome.Value = value;
+                        addResult(outcome);
                     }
                     subkey.Close();
                 }
