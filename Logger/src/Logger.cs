@@ -6,10 +6,9 @@ namespace Logger
     public class Logger
     {
         /// <summary>
-        /// Holds the full log file path, not an open stream; while it is null every Log call writes
-        /// nothing.
+        /// The full log file path; while it is null every Log call writes nothing.
         /// </summary>
-        static String writer = null;
+        static String filePath = null;
         private static bool enabled = true;
 
         public static bool Enabled
@@ -27,7 +26,7 @@ namespace Logger
                 string dataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\LanmeVo\\Logs\\";
                 Directory.CreateDirectory(dataPath);
 
-                writer = dataPath + filename;
+                filePath = dataPath + filename;
             }
             catch (Exception) { }
         }
@@ -39,18 +38,18 @@ namespace Logger
                 string dataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\LanmeVo\\Logs\\";
                 Directory.CreateDirectory(dataPath);
 
-                writer = dataPath + filename;
+                filePath = dataPath + filename;
             }
             catch (Exception) { }
         }
 
         public static void Log(Exception e)
         {
-            if (enabled && writer != null)
+            if (enabled && filePath != null)
             {
                 // Opens in append mode and closes after each entry, so the file is never held open
                 // between calls; errors opening or writing are not caught here.
-                TextWriter file = new StreamWriter(writer, true);
+                TextWriter file = new StreamWriter(filePath, true);
                 file.WriteLine("[" + DateTime.Now.ToLongTimeString() + "] Exception occured:");
                 file.WriteLine(e.Message);
                 file.WriteLine(e.StackTrace);
@@ -60,9 +59,9 @@ namespace Logger
 
         public static void Log(string s)
         {
-            if (enabled && writer != null)
+            if (enabled && filePath != null)
             {
-                TextWriter file = new StreamWriter(writer, true);
+                TextWriter file = new StreamWriter(filePath, true);
                 file.WriteLine("[" + DateTime.Now.ToLongTimeString() + "] " + s);
                 file.Close();
             }
@@ -70,9 +69,9 @@ namespace Logger
 
         public static void LogWOTime(string s)
         {
-            if (enabled && writer != null)
+            if (enabled && filePath != null)
             {
-                TextWriter file = new StreamWriter(writer, true);
+                TextWriter file = new StreamWriter(filePath, true);
                 // The leading space indents untimed lines under the preceding stamped entry.
                 file.WriteLine(" " + s);
                 file.Close();
