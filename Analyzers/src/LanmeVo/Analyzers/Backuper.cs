@@ -153,7 +153,7 @@ namespace LanmeVo.Analyzers
                         output.WriteLine(b.Length);
                         for (int i = 0; i < b.Length; i++)
                         {
-                            output.WriteLine((int)(b[i]));
+                            output.WriteLine(b[i]);
                         }
                         doneWrite = true;
                         break;

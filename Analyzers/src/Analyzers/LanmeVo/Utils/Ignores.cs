@@ -15,7 +15,7 @@ namespace Analyzers.LanmeVo.Utils
             // The per-analyzer key is created first so that the writable open below finds it.
             RegistryUtil.CreateKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer).Close();
             using (RegistryKey writableKey = RegistryUtil.GetWritableKey(@"HKLM\SOFTWARE\LanmeVo\Ignore\" + analyzer))
-                writableKey.SetValue(k, (int)(1));
+                writableKey.SetValue(k, 1);
             Logger.Logger.Log(" < Ignores.add()");
         }
 

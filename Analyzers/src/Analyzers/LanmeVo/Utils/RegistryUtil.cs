@@ -85,11 +85,11 @@ namespace Analyzers.LanmeVo.Utils
         /// Opens the parent writable by cutting the name at its last backslash; a hive key with no
         /// backslash makes Substring throw.
         /// </summary>
-        public static RegistryKey GetParent(RegistryKey value)
+        public static RegistryKey GetParent(RegistryKey key)
         {
-            int b = value.Name.LastIndexOf(@"\");
-            String c = value.Name.Substring(0, b);
-            RegistryKey k = RegistryUtil.GetWritableKey(c);
+            int position = key.Name.LastIndexOf(@"\");
+            String parentPath = key.Name.Substring(0, position);
+            RegistryKey k = RegistryUtil.GetWritableKey(parentPath);
 
             if (k != null)
                 return k;
@@ -104,8 +104,7 @@ namespace Analyzers.LanmeVo.Utils
         public static RegistryKey GetHiveRegistryKey(string name)
         {
             // Matching is case-sensitive, so "hklm" is an unknown hive.
-            string n = name;
-            switch (n)
+            switch (name)
             {
                 case "HKCR":
                 case "HKEY_CLASSES_ROOT":
