@@ -45,9 +45,7 @@ namespace LanmeVo.BLL
        /// </summary>
        public static string TasksInfo()
        {
-           string app = "schtasks.exe";
-           string args = "/Query";
-           return GetSilentOutput(app, args);
+           return GetSilentOutput("schtasks.exe", "/Query");
        }
 
        /// <summary>
@@ -55,9 +53,7 @@ namespace LanmeVo.BLL
        /// </summary>
        public static string ServicesInfo()
        {
-           string app = "sc.exe";
-           string args = "queryex Schedule";
-           return GetSilentOutput(app, args);
+           return GetSilentOutput("sc.exe", "queryex Schedule");
        }
 
        /// <summary>
@@ -86,9 +82,9 @@ namespace LanmeVo.BLL
            {
                // Only assemblies whose simple name matches one of these exactly are logged; names
                // not loaded into the domain are silently absent from the report.
-               string[] wrighted_dll = new string[] { "PCheckbox", "Logger", "Analyzers" }; // dlls that we want to check them version
+               string[] logged_dlls = new string[] { "PCheckbox", "Logger", "Analyzers" }; // dlls that we want to check them version
 
-               foreach (string dll in wrighted_dll)
+               foreach (string dll in logged_dlls)
                {
                    if (a.GetName().Name == dll)
                    {
@@ -142,18 +138,18 @@ namespace LanmeVo.BLL
            Logger.Logger.Log("**********************************************************************");
            Logger.Logger.Log("*                      Installed Software: ");
            Logger.Logger.Log("**********************************************************************");
-           RegistryKey key2;
+           RegistryKey uninstallKey;
 
            // search in: LocalMachine
-           string sSubKey64 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
+           string uninstallPath = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
            // OpenSubKey returns null if the key is absent, and the foreach below would then throw,
            // aborting the whole report and the upload.
-           key2 = Registry.LocalMachine.OpenSubKey(sSubKey64);
-           using (key2)
+           uninstallKey = Registry.LocalMachine.OpenSubKey(uninstallPath);
+           using (uninstallKey)
            {
-               foreach (String keyName in key2.GetSubKeyNames())
+               foreach (String keyName in uninstallKey.GetSubKeyNames())
                {
-                   using (RegistryKey subkey = key2.OpenSubKey(keyName))
+                   using (RegistryKey subkey = uninstallKey.OpenSubKey(keyName))
                    {
                        // A failure reading one entry is skipped so the rest of the software list
                        // is still logged.

@@ -66,7 +66,7 @@ namespace LanmeVo.BLL
             {
                 lock (lockStatus)
                 {
-                    this.finished = value; ;
+                    this.finished = value;
                 }
             }
         }
@@ -89,7 +89,7 @@ namespace LanmeVo.BLL
             {
                 lock (lockStatus)
                 {
-                    this.currentAnalyzer = value; ;
+                    this.currentAnalyzer = value;
                 }
             }
         }
@@ -320,7 +320,7 @@ namespace LanmeVo.BLL
         {            
             // False both before any thread was created and after the routine has returned or been
             // aborted.
-            return (thread != null) && (thread.IsAlive == true);            
+            return (thread != null) && thread.IsAlive;            
         }
     }
 }
