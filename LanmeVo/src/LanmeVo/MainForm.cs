@@ -240,7 +240,7 @@ namespace LanmeVo {
 			ok = ExitWindowsEx(flg, 0);
 		}
 
-		bool[] scannerDDone = new bool[11];
+		bool[] scannerDone = new bool[11];
 		
 
 		public MainForm() {
@@ -338,21 +338,21 @@ namespace LanmeVo {
 			{
 				if (scanner.getScanningItem(i))
 				{
-					(p.Controls["lblScanning" + i.ToString()] as System.Windows.Forms.Label).Enabled = true;
-					(p.Controls["lblScanningCount" + i.ToString()] as Label).Text = "0";
-					(p.Controls["lblScanningCount" + i.ToString()] as Label).Visible = true;
-					(p.Controls["imgScanning" + i.ToString()] as PictureBox).Visible = false;
+					p.Controls["lblScanning" + i.ToString()].Enabled = true;
+					p.Controls["lblScanningCount" + i.ToString()].Text = "0";
+					p.Controls["lblScanningCount" + i.ToString()].Visible = true;
+					p.Controls["imgScanning" + i.ToString()].Visible = false;
 				}
 				else
 				{
-					(p.Controls["lblScanning" + i.ToString()] as System.Windows.Forms.Label).Enabled = false;
-					(p.Controls["lblScanningCount" + i.ToString()] as Label).Visible = false;
-					(p.Controls["imgScanning" + i.ToString()] as PictureBox).Visible = true;
+					p.Controls["lblScanning" + i.ToString()].Enabled = false;
+					p.Controls["lblScanningCount" + i.ToString()].Visible = false;
+					p.Controls["imgScanning" + i.ToString()].Visible = true;
 					(p.Controls["imgScanning" + i.ToString()] as PictureBox).Image = AppResources.checkboxEmpty;
 				}
-				scannerDDone[i] = false;
+				scannerDone[i] = false;
 			}
-			(p.Controls["pbNext"]  as PictureBox).Enabled = true;
+			p.Controls["pbNext"].Enabled = true;
 			bc.setScanningPage();
 			scanner.cleanUp();
 			scanner.scan();
@@ -472,12 +472,12 @@ namespace LanmeVo {
 				{
 					try
 					{
-						(panelScan1.Controls["lblScanningCount" + item.ToString()] as Label).Text = scan.ErrorCount.ToString();
+						panelScan1.Controls["lblScanningCount" + item.ToString()].Text = scan.ErrorCount.ToString();
 						PictureBox pb = panelScan1.Controls["imgScanning" + item.ToString()] as PictureBox;
 					
-						if (!scannerDDone[item] && item < scanner.CurrentAnalyzer)
+						if (!scannerDone[item] && item < scanner.CurrentAnalyzer)
 						{
-							scannerDDone[item] = true;
+							scannerDone[item] = true;
 							if (scan.ErrorCount >0)
 								pb.Image = AppResources.checkboxRed;
 							else
@@ -908,8 +908,7 @@ namespace LanmeVo {
 
 		private void pictureBox3_Click_1(object sender, EventArgs e)
 		{
-			wndScheduler p = new wndScheduler();
-			p.ShowDialog();
+			new wndScheduler().ShowDialog();
 		}
 
 		private void checkBox0_ChangeEvent(object sender, EventArgs e)
