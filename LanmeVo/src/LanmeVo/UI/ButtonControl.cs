@@ -173,7 +173,7 @@ namespace LanmeVo.UI {
                 }
             }
 
-        ((panel.Parent.Controls["lblHeader"] as Label)).Text = selected_errors.ToString() +
+        panel.Parent.Controls["lblHeader"].Text = selected_errors.ToString() +
             " of " + total_errors.ToString() + " Errors Selected for Repair";
         }
 
@@ -320,20 +320,20 @@ namespace LanmeVo.UI {
                         }
                         if (p.Name == "panelSettings1") {
                             IgnoreListFiller.create(scanner, data);
-                            (p.Controls["gvIgnore"] as DataGridView).Refresh();
+                            p.Controls["gvIgnore"].Refresh();
                             if (data.Tables[2].Rows.Count == 0) {
-                                (p.Controls["gvIgnore"] as DataGridView).Visible = false;
-                                (p.Controls["lblIgnoreHint"] as Label).Visible = true;
+                                p.Controls["gvIgnore"].Visible = false;
+                                p.Controls["lblIgnoreHint"].Visible = true;
                             } else {
-                                (p.Controls["gvIgnore"] as DataGridView).Visible = true;
+                                p.Controls["gvIgnore"].Visible = true;
                                 (p.Controls["gvIgnore"] as DataGridView).Columns[0].Width = 130;
                                 (p.Controls["gvIgnore"] as DataGridView).Columns[1].Width = 290;
-                                (p.Controls["lblIgnoreHint"] as Label).Visible = false;
+                                p.Controls["lblIgnoreHint"].Visible = false;
                             }
                         }
                         if (p.Name == "panelBackup0") {
                             BackupsFiller.create(scanner, data);
-                            (p.Controls["gvBackup"] as DataGridView).Refresh();
+                            p.Controls["gvBackup"].Refresh();
                             (p.Controls["gvBackup"] as DataGridView).Columns[0].Width = 250;
                             (p.Controls["gvBackup"] as DataGridView).Columns[1].Width = 180;
                             if ((p.Controls["gvBackup"] as DataGridView).RowCount != 0) {
@@ -346,19 +346,19 @@ namespace LanmeVo.UI {
                         }
                         if (p.Name == "panelStartup0") {
                             StartupManager.CreateDataSet(data);
-                            (p.Controls["gwStartUp"] as DataGridView).Refresh();
+                            p.Controls["gwStartUp"].Refresh();
                         }
                         if (p.Name == "panelResults0") {
                             int errors = 0;
                             int fixes = 0;
                             ResultsFiller.create(scanner, data, ref errors, ref fixes);
-                            (p.Controls["gvResults"] as DataGridView).Refresh();
+                            p.Controls["gvResults"].Refresh();
                             (p.Controls["gvResults"] as DataGridView).Columns[0].Width = 250;
                             (p.Controls["gvResults"] as DataGridView).Columns[1].Width = 60;
                             (p.Controls["gvResults"] as DataGridView).Columns[2].Width = 60;
                             (p.Controls["gvResults"] as DataGridView).Columns[3].Width = 60;
-                            (p.Controls["lblRes"] as Label).Text = "Found: " + errors.ToString() + " Fixed: " + fixes.ToString();
-                            (p.Controls["lblRes"] as Label).Left = p.Width - (p.Controls["lblRes"] as Label).Width - 20;
+                            p.Controls["lblRes"].Text = "Found: " + errors.ToString() + " Fixed: " + fixes.ToString();
+                            p.Controls["lblRes"].Left = p.Width - p.Controls["lblRes"].Width - 20;
 
                             Microsoft.Win32.RegistryKey key = global::Analyzers.LanmeVo.Utils.RegistryUtil.GetKey(@"HKLM\SOFTWARE\LanmeVo");
                             string serial = (string)key.GetValue("SerialKey");
@@ -376,13 +376,13 @@ namespace LanmeVo.UI {
                                 p.Controls["lblErrorsFixed"].Hide();
                             }
 
-                            (p.Controls["lblErrorsFound"] as Label).Text = "Errors found: " + errors.ToString();
-                            (p.Controls["lblErrorsFixed"] as Label).Text = "Errors cleaned: " + fixes.ToString();
+                            p.Controls["lblErrorsFound"].Text = "Errors found: " + errors.ToString();
+                            p.Controls["lblErrorsFixed"].Text = "Errors cleaned: " + fixes.ToString();
 
                             if (scanned != "yes") {
-                                (p.Controls["lblErrorsFound"]).Hide();
-                                (p.Controls["lblErrorsFixed"]).Hide();
-                                (p.Controls["pbFix"]).Hide();
+                                p.Controls["lblErrorsFound"].Hide();
+                                p.Controls["lblErrorsFixed"].Hide();
+                                p.Controls["pbFix"].Hide();
                             }
                         }
                         p.Show();
@@ -442,8 +442,7 @@ namespace LanmeVo.UI {
             Panel p = (Panel)form.Controls["panelScan2"];
             Panel panel = (Panel)p.Controls["panelErrors"];
             elist = new ErrorsList(scanner, panel);
-            Label l = (p.Controls["lblLastScan2"] as Label);
-            l.Text = ResultsFiller.info();
+            p.Controls["lblLastScan2"].Text = ResultsFiller.info();
         }
 
         public void setSettingsPage(string screen) {
