@@ -77,27 +77,27 @@ namespace LanmeVo.UI {
 
                     pbc.Click += new EventHandler(pbc_Click);
 
-                    Label l1 = new Label();
-                    p.Controls.Add(l1);
-                    l1.Text = scanner.getAnalyzer(i).Name;
-                    l1.Top = 5;
-                    l1.Left = 40;
-                    l1.Width = 180;
+                    Label nameLabel = new Label();
+                    p.Controls.Add(nameLabel);
+                    nameLabel.Text = scanner.getAnalyzer(i).Name;
+                    nameLabel.Top = 5;
+                    nameLabel.Left = 40;
+                    nameLabel.Width = 180;
 
-                    Label l2 = new Label();
-                    p.Controls.Add(l2);
-                    l2.Text = "Selected";
-                    l2.Top = 5;
-                    l2.Left = 335;
-                    l2.Font = new Font(l2.Font, FontStyle.Bold);
-                    l2.AutoSize = true;
+                    Label selectedLabel = new Label();
+                    p.Controls.Add(selectedLabel);
+                    selectedLabel.Text = "Selected";
+                    selectedLabel.Top = 5;
+                    selectedLabel.Left = 335;
+                    selectedLabel.Font = new Font(selectedLabel.Font, FontStyle.Bold);
+                    selectedLabel.AutoSize = true;
 
-                    Label l4 = new Label();
-                    p.Controls.Add(l4);
-                    l4.Text = selected.ToString() + "/" + scanner.getAnalyzer(i).getResults().Count.ToString();
-                    l4.Top = 5;
-                    l4.Left = 300;
-                    l4.AutoSize = true;
+                    Label countLabel = new Label();
+                    p.Controls.Add(countLabel);
+                    countLabel.Text = selected.ToString() + "/" + scanner.getAnalyzer(i).getResults().Count.ToString();
+                    countLabel.Top = 5;
+                    countLabel.Left = 300;
+                    countLabel.AutoSize = true;
                     total_errors += scanner.getAnalyzer(i).getResults().Count;
                     selected_errors += selected;
 
@@ -110,12 +110,12 @@ namespace LanmeVo.UI {
                             Panel p1 = new Panel();
                             p1.Height = 15;
                             p1.Width = 390;
-                            Label l3 = new Label();
-                            p1.Controls.Add(l3);
-                            l3.Text = scanner.getAnalyzer(i).getResults()[j].Description;
-                            l3.Top = 1;
-                            l3.Left = 40;
-                            l3.ForeColor = Color.Red;
+                            Label descriptionLabel = new Label();
+                            p1.Controls.Add(descriptionLabel);
+                            descriptionLabel.Text = scanner.getAnalyzer(i).getResults()[j].Description;
+                            descriptionLabel.Top = 1;
+                            descriptionLabel.Left = 40;
+                            descriptionLabel.ForeColor = Color.Red;
                             panel.Controls.Add(p1);
                             p1.Top = cur_height;
                             cur_height += 16;
@@ -140,28 +140,28 @@ namespace LanmeVo.UI {
 
                             ppbc.Click += new EventHandler(ppbc_Click);
 
-                            Label l11 = new Label();
-                            p2.Controls.Add(l11);
-                            l11.Text = scanner.getAnalyzer(i).getResults()[j].Key +
+                            Label keyLabel = new Label();
+                            p2.Controls.Add(keyLabel);
+                            keyLabel.Text = scanner.getAnalyzer(i).getResults()[j].Key +
                                 scanner.getAnalyzer(i).getResults()[j].Value;
-                            l11.Top = 2;
-                            l11.Left = 40;
-                            l11.Width = 260;
+                            keyLabel.Top = 2;
+                            keyLabel.Left = 40;
+                            keyLabel.Width = 260;
 
-                            tp.SetToolTip(l11, scanner.getAnalyzer(i).getResults()[j].Key +
+                            tp.SetToolTip(keyLabel, scanner.getAnalyzer(i).getResults()[j].Key +
                                 scanner.getAnalyzer(i).getResults()[j].Value);
 
 
-                            LinkLabel llab = new LinkLabel();
-                            p2.Controls.Add(llab);
-                            llab.Text = "ignore";
-                            llab.Name = "lblIgnore" + i.ToString() + "_" + j.ToString();
-                            llab.Top = 2;
-                            llab.Left = 300;
-                            llab.Width = 40;
-                            llab.LinkColor = Color.Lime;
+                            LinkLabel ignoreLink = new LinkLabel();
+                            p2.Controls.Add(ignoreLink);
+                            ignoreLink.Text = "ignore";
+                            ignoreLink.Name = "lblIgnore" + i.ToString() + "_" + j.ToString();
+                            ignoreLink.Top = 2;
+                            ignoreLink.Left = 300;
+                            ignoreLink.Width = 40;
+                            ignoreLink.LinkColor = Color.Lime;
 
-                            llab.Click += new EventHandler(llab_Click);
+                            ignoreLink.Click += new EventHandler(llab_Click);
 
 
                             panel.Controls.Add(p2);
