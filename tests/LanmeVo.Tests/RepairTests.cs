@@ -40,6 +40,12 @@ namespace LanmeVo.Tests
             Ignores.remove(Registry.ClassesRoot.Name + @"\lanmevotest.kept", "COM/ActiveX Entries");
         }
 
+        private static string[] backupsSince(DateTime before)
+        {
+            string backups = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LanmeVo", "Backups");
+            return Directory.GetDirectories(backups).Where(d => Directory.GetCreationTime(d) >= before).ToArray();
+        }
+
         [Fact]
         public void UnregisteredTheWindowOffersToRegisterAndRepairsNothing()
         {
@@ -56,7 +62,6 @@ namespace LanmeVo.Tests
         {
             Scanner scanner = Host.Scan(1, 3);
             scanner.getAnalyzer(3).getResults().Single(o => o.Value == "/nonexistent/lanmevotest-b.dll").Active = false;
-            string backups = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LanmeVo", "Backups");
             DateTime before = DateTime.Now.AddSeconds(-1);
             scanner.fix();
             Host.Until(() => !scanner.is_running());
@@ -65,7 +70,7 @@ namespace LanmeVo.Tests
             Assert.Null(RegistryUtil.GetKey(SHARED).GetValue("/nonexistent/lanmevotest-a.dll"));
             Assert.NotNull(RegistryUtil.GetKey(SHARED).GetValue("/nonexistent/lanmevotest-b.dll"));
             Assert.True(Ignores.is_ignored(RegistryUtil.GetKey(SHARED).Name, "Shared DLLs"));
-            string backup = Directory.GetDirectories(backups).Single(d => Directory.GetCreationTime(d) >= before);
+            string backup = backupsSince(before).Single();
             Assert.Contains("lanmevotest-repair", File.ReadAllText(Path.Combine(backup, "0.rdb")));
             Directory.Delete(backup, true);
         }
@@ -87,8 +92,7 @@ namespace LanmeVo.Tests
             Assert.Equal("still used", RegistryUtil.GetKey(CLSID).GetValue(""));
             Assert.Null(RegistryUtil.GetKey(@"HKCR\lanmevotest.fixed"));
             Assert.NotNull(RegistryUtil.GetKey(@"HKCR\lanmevotest.kept"));
-            string backups = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LanmeVo", "Backups");
-            foreach (string backup in Directory.GetDirectories(backups).Where(d => Directory.GetCreationTime(d) >= before))
+            foreach (string backup in backupsSince(before))
                 Directory.Delete(backup, true);
         }
 
